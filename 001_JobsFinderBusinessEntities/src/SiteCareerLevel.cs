@@ -1,0 +1,42 @@
+namespace JobsFinder.BusinessEntities
+{
+    /// <summary>
+    /// One site's identifier and label for a career level, tagged with the site.
+    /// </summary>
+    public class SiteCareerLevel
+    {
+        #region Fields
+        private string id = string.Empty;
+        private string name = string.Empty;
+        private SiteId siteId;
+        #endregion
+        #region Public Read-Write Properties
+        
+        public string Id
+        {
+            get { return id; }
+            set { id = value; }
+        }
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+        public SiteId SiteId
+        {
+            get { return siteId; }
+            set { siteId = value; }
+        }
+        #endregion
+        #region Public Methods
+        
+        /// <summary>
+        /// Shallow copy is enough since all members are strings or enum values.
+        /// </summary>
+        public SiteCareerLevel Clone()
+        {
+            return new SiteCareerLevel { Id = Id, Name = Name, SiteId = this.SiteId };
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,5 @@
+using JobsFinder.BusinessEntities;
+
+namespace JobsFinder.Controls
+{
+}
