@@ -9,8 +9,9 @@ namespace JobsFinder.BusinessEntities
         MyJob,
         eJobs,
         romjob,        
-        wowjob,
-        hipo
+        Wowjob,
+        Hipo,
+        Jobs
     }
 
     public enum JobApplied

@@ -39,7 +39,7 @@ namespace JobsFinder.BusinessEntities
             {
                 // SavingPath is expected without a trailing separator, e.g. "C:\\Data" becomes
                 // "C:\\Data\\filters.xml".
-                string filePath = SavingPath + "\\filters.xml";
+                string filePath = Path.Combine(SavingPath, "filters.xml");
                 if (!File.Exists(filePath))
                 {
                     return;
@@ -89,7 +89,7 @@ namespace JobsFinder.BusinessEntities
             FileStream fileStream = null;
             try
             {
-                string filePath = SavingPath + "\\filters.xml";
+                string filePath = Path.Combine(SavingPath, "filters.xml");
                 filterDataSet = new DataSet("Filters");
                 if (filterDataSet == null)
                 {

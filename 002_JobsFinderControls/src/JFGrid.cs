@@ -294,6 +294,10 @@ namespace JobsFinder.Controls
             {
                 this.JobsTable.PrimaryKey = new DataColumn[] { this.JobsTable.Columns["JobUrl"] };
             }
+            // Bound again now that the table has its columns: Mono's grid maps DataPropertyName
+            // to the table's columns only when the data source is set.
+            base.DataSource = null;
+            base.DataSource = this.JobsTable;
         }
 
         /// <summary>

@@ -9,6 +9,7 @@ namespace JobsFinder.Controls
     {
         NewMode,
         EditMode,
-        HistoryMode
+        HistoryMode,
+        NonListMode
     }
 }

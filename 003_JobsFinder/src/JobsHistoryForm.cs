@@ -78,7 +78,7 @@ namespace JobsFinder
                 return;
             }
 
-            if (e.DisplayDetailType == DisplayDetailType.DisplayJobDescription)
+            if (e.DisplayDetailType == DisplayDetailType.JobDetail)
             {
                 url = e.Job.JobUrl;
             }
@@ -154,7 +154,7 @@ namespace JobsFinder
 
             String tabTitle = String.Empty;
 
-            if (e.DisplayDetailType == DisplayDetailType.DisplayJobDescription)
+            if (e.DisplayDetailType == DisplayDetailType.JobDetail)
             {
                 newPage = new JFTabPage();
                 tabTitle = e.Job.JobTitle;

@@ -149,7 +149,7 @@ namespace JobsFinder
                     jobsFinderResult.WindowState = FormWindowState.Normal;
                 }
 
-                JobsListForm jobsListForm = new JobsListForm(JobListOpenModes.New, null);
+                JobsListForm jobsListForm = new JobsListForm(JobListOpenModes.NewMode, null);
                 jobsListForm.Owner = this;
                 jobsListForm.MdiParent = this;
                 jobsListForm.Show();
@@ -216,7 +216,7 @@ namespace JobsFinder
                 }
             }
 
-            JobsListForm jobsListForm = new JobsListForm(JobListOpenModes.Open, fileName);
+            JobsListForm jobsListForm = new JobsListForm(JobListOpenModes.EditMode, fileName);
             jobsListForm.MdiParent = this;
             jobsListForm.WindowState = FormWindowState.Maximized;
             jobsListForm.Show();
@@ -609,7 +609,7 @@ namespace JobsFinder
 
         private void mnuJobsHistory_Click(object sender, EventArgs e)
         {
-            JobsHistoryForm jobHistory = new JobsHistoryForm(JobListOpenModes.History);
+            JobsHistoryForm jobHistory = new JobsHistoryForm(JobListOpenModes.HistoryMode);
             jobHistory.MdiParent = this;
             jobHistory.WindowState = FormWindowState.Maximized;
             jobHistory.Show();

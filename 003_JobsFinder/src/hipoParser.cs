@@ -193,7 +193,7 @@ namespace JobsFinder
                                                     }
 
                                                     jobsList.Add(new Job(title, company, location, addedOnDate, jobUrl, companyUrl, Globals.Sites[(int)SiteId.Hipo].Name,
-                                                        JobApplied.Hipo.ToString(), string.Empty));
+                                                        JobApplied.No.ToString(), string.Empty));
                                                 }
                                             }
                                         }

@@ -1,0 +1,72 @@
+using System.Data;
+using System.IO;
+using System.Windows.Forms;
+using JobsFinder.BusinessEntities;
+using JobsFinder.Controls;
+using Xunit;
+
+namespace JobsFinder.Tests
+{
+    public class GridTests
+    {
+        internal static JFGrid ShowGrid(Form form, JobListOpenModes openMode)
+        {
+            JFGrid grid = new JFGrid();
+            grid.Sites = TempFolder.Sites();
+            grid.ResourceManager = StringResEN.ResourceManager;
+            grid.OpenMode = openMode;
+            form.Controls.Add(grid);
+            form.Show();
+            grid.BuildList();
+            return grid;
+        }
+
+        internal static Job NewJob(string title, string url, string notes)
+        {
+            return new Job(title, "Firma", "Cluj", "10.12.2026", url, url + "/firma", "MyJob", JobApplied.No.ToString(), notes);
+        }
+
+        [Fact]
+        public void GridTakesJobsMarksAppliedRemovesNotesAndRoundTripsItsXml()
+        {
+            using (TempFolder folder = new TempFolder())
+            using (Form form = new Form())
+            using (Form form2 = new Form())
+            {
+                JFGrid grid = ShowGrid(form, JobListOpenModes.NewMode);
+                grid.AddNewJobRow(NewJob("Programator Java", "http://s/1", ""));
+                grid.AddNewJobRow(NewJob("Programator Java", "http://s/1", ""));
+                grid.AddNewJobRow(NewJob("Contabil", "http://s/2", "suna luni"));
+                grid.AddNewJobRow(NewJob("Inginer", "http://s/3", "de vazut"));
+                Assert.Equal(3, grid.Rows.Count);
+
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                grid.MarkJobAsApplied();
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                grid.RemoveNote();
+                Assert.True(grid.ListChanged);
+                string file = Path.Combine(folder.Path, "list.xml");
+                grid.SaveJobsListAsXML(file);
+                Assert.False(grid.ListChanged);
+
+                JFGrid loaded = ShowGrid(form2, JobListOpenModes.EditMode);
+                loaded.LoadListFromXML(file);
+                Assert.Equal(3, loaded.Rows.Count);
+                DataRow[] rows = loaded.JobsTable.Select("", "JobUrl");
+                Assert.Equal(new[] { "Yes", "No", "No" }, new[] { rows[0]["Applied"], rows[1]["Applied"], rows[2]["Applied"] });
+                Assert.Equal(new[] { "", "", "de vazut" }, new[] { rows[0]["Notes"].ToString(), rows[1]["Notes"].ToString(), rows[2]["Notes"].ToString() });
+                Assert.Equal("10.12.2026", ((System.DateTime)rows[2]["Date"]).ToString("dd.MM.yyyy"));
+            }
+        }
+
+        [Fact]
+        public void MailDialogRefusesAnEmptyOrMalformedRecipient()
+        {
+            Assert.Equal("EmptyTo", JobsFinder.Utilities.MailEditForm.ValidateTo(" ; "));
+            Assert.Equal("Mail_InvalidMailAddress", JobsFinder.Utilities.MailEditForm.ValidateTo("ana@firma.ro; abc"));
+            Assert.Null(JobsFinder.Utilities.MailEditForm.ValidateTo("ana@firma.ro, ion@firma.ro"));
+        }
+    }
+}
