@@ -437,6 +437,9 @@ namespace JobsFinder
             if (spromJob.Running)
                 ret = ret && spromJob.Done;
 
+            if (spwowjob.Running)
+                ret = ret && spwowjob.Done;
+
             return ret;            
         }
 
@@ -454,7 +457,7 @@ namespace JobsFinder
             // UpdateData is raised by the parsers, possibly off the UI thread. The call is
             // re-posted to the UI thread because the grid may only be touched there. Invoke blocks
             // the parser until the rows are added.
-            if (dg.InvokeRequired)
+            if (this.InvokeRequired)
             {
                 FillGridCallback cb = new FillGridCallback(UpdateLists);
                 this.Invoke(cb, new object[] { newJobsList });
@@ -522,12 +525,12 @@ namespace JobsFinder
 
             try
             {
-                if (!Directory.Exists(Globals.SavingPath + "\\JobLists\\"))
+                if (!Directory.Exists(Path.Combine(Globals.SavingPath, "JobLists")))
                 {
-                    Directory.CreateDirectory(Globals.SavingPath + "\\JobLists\\");
+                    Directory.CreateDirectory(Path.Combine(Globals.SavingPath, "JobLists"));
                 }
 
-                string xmlJobFile = Globals.SavingPath + "\\JobLists\\" + fileName;
+                string xmlJobFile = Path.Combine(Globals.SavingPath, "JobLists", fileName);
                 dg.SaveJobsListAsXML(xmlJobFile);
 
                 // The grid is cleared only after a successful save. If saving throws, the jobs

@@ -102,14 +102,15 @@ namespace JobsFinder.Tests
         }
 
         /// <summary>
-        /// The titles of the stand-in's jobs of a site in a city whose title holds the keyword.
+        /// The titles of the stand-in's jobs of a site in a city whose title holds the keyword, no
+        /// older than maxAge days.
         /// </summary>
-        public static List<string> ExpectedTitles(SiteId site, string cityId, string keyword)
+        public static List<string> ExpectedTitles(SiteId site, string cityId, string keyword, int maxAge = int.MaxValue)
         {
             string dataFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "jobs.txt");
             return File.ReadAllLines(dataFile).Select(line => line.Split('|'))
                 .Where(f => f[0] == "job" && f[1] == JobSitesServer.SiteNames[(int)site] && f[5] == cityId
-                    && f[3].IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0)
+                    && f[3].IndexOf(keyword, StringComparison.OrdinalIgnoreCase) >= 0 && int.Parse(f[9]) <= maxAge)
                 .Select(f => f[3]).OrderBy(t => t).ToList();
         }
     }
