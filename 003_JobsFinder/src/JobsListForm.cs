@@ -158,19 +158,19 @@ namespace JobsFinder
                     return true;
                 }
 
-                using (JobsListNameForm jobsListNameForm = new JobsListNameForm())
+                using (NameForm jobsListNameForm = new NameForm("JobsList_Text", "lblJobsListName_Text"))
                 {
                     jobsListNameForm.Owner = this;
                     // A refused name shows its message and asks again.
                     while (jobsListNameForm.ShowDialog() == DialogResult.OK)
                     {
-                        string refusal = CheckListName(jobsListNameForm.ListName);
+                        string refusal = CheckListName(jobsListNameForm.EnteredName);
                         if (refusal == null)
                         {
-                            SaveList(jobsListNameForm.ListName);
+                            SaveList(jobsListNameForm.EnteredName);
                             return true;
                         }
-                        KryptonMessageBox.Show(string.Format(Globals.ResourceManager.GetString(refusal), jobsListNameForm.ListName, ListsFolder),
+                        KryptonMessageBox.Show(string.Format(Globals.ResourceManager.GetString(refusal), jobsListNameForm.EnteredName, ListsFolder),
                             this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }

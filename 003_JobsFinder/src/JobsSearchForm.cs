@@ -474,16 +474,16 @@ namespace JobsFinder
         /// </summary>
         private void mnuSaveFilterAs_Click(object sender, EventArgs e)
         {
-            using (FilterNameForm filterNameForm = new FilterNameForm())
+            using (NameForm filterNameForm = new NameForm("FilterName_Text", "lblFilterName_Text"))
             {
                 while (filterNameForm.ShowDialog(this) == DialogResult.OK)
                 {
-                    string refusal = SaveFilterAs(filterNameForm.FilterName);
+                    string refusal = SaveFilterAs(filterNameForm.EnteredName);
                     if (refusal == null)
                     {
                         return;
                     }
-                    ShowRefusal(refusal, filterNameForm.FilterName.Trim());
+                    ShowRefusal(refusal, filterNameForm.EnteredName);
                     // Another name does not mend a city.
                     if (refusal == "InvalidLocation")
                     {

@@ -1,12 +1,12 @@
 namespace JobsFinder
 {
-	public partial class FilterNameForm : global::ComponentFactory.Krypton.Toolkit.KryptonForm
+	public partial class NameForm : global::ComponentFactory.Krypton.Toolkit.KryptonForm
 	{
 		private global::System.ComponentModel.IContainer components;
 	
-		private global::ComponentFactory.Krypton.Toolkit.KryptonLabel lblFilterName;
+		private global::ComponentFactory.Krypton.Toolkit.KryptonLabel lblName;
 	
-		private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox txtFilterName;
+		private global::ComponentFactory.Krypton.Toolkit.KryptonTextBox txtName;
 	
 		private global::ComponentFactory.Krypton.Toolkit.KryptonButton btnSave;
 	
@@ -23,20 +23,20 @@ namespace JobsFinder
 	
 		private void InitializeComponent()
 		{
-			this.lblFilterName = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
-			this.txtFilterName = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+			this.lblName = new global::ComponentFactory.Krypton.Toolkit.KryptonLabel();
+			this.txtName = new global::ComponentFactory.Krypton.Toolkit.KryptonTextBox();
 			this.btnSave = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
 			this.btnCancel = new global::ComponentFactory.Krypton.Toolkit.KryptonButton();
 			base.SuspendLayout();
-			this.lblFilterName.Location = new global::System.Drawing.Point(12, 15);
-			this.lblFilterName.Name = "lblFilterName";
-			this.lblFilterName.Size = new global::System.Drawing.Size(70, 16);
-			this.lblFilterName.TabIndex = 0;
-			this.lblFilterName.Values.Text = "Filter Name:";
-			this.txtFilterName.Location = new global::System.Drawing.Point(12, 34);
-			this.txtFilterName.Name = "txtFilterName";
-			this.txtFilterName.Size = new global::System.Drawing.Size(270, 20);
-			this.txtFilterName.TabIndex = 1;
+			this.lblName.Location = new global::System.Drawing.Point(12, 15);
+			this.lblName.Name = "lblName";
+			this.lblName.Size = new global::System.Drawing.Size(70, 16);
+			this.lblName.TabIndex = 0;
+			this.lblName.Values.Text = "Name:";
+			this.txtName.Location = new global::System.Drawing.Point(12, 34);
+			this.txtName.Name = "txtName";
+			this.txtName.Size = new global::System.Drawing.Size(270, 20);
+			this.txtName.TabIndex = 1;
 			this.btnSave.DialogResult = global::System.Windows.Forms.DialogResult.OK;
 			this.btnSave.Location = new global::System.Drawing.Point(106, 66);
 			this.btnSave.Name = "btnSave";
@@ -56,16 +56,16 @@ namespace JobsFinder
 			base.ClientSize = new global::System.Drawing.Size(294, 103);
 			base.Controls.Add(this.btnCancel);
 			base.Controls.Add(this.btnSave);
-			base.Controls.Add(this.txtFilterName);
-			base.Controls.Add(this.lblFilterName);
+			base.Controls.Add(this.txtName);
+			base.Controls.Add(this.lblName);
 			base.FormBorderStyle = global::System.Windows.Forms.FormBorderStyle.FixedDialog;
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
-			base.Name = "FilterNameForm";
+			base.Name = "NameForm";
 			base.ShowIcon = false;
 			base.ShowInTaskbar = false;
 			base.StartPosition = global::System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Filter Name";
+			this.Text = "Name";
 			base.ResumeLayout(false);
 			base.PerformLayout();
 		}
