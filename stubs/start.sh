@@ -13,7 +13,7 @@ cp stubs/UpdateServer/Setup/bin/Debug/net48/JobsFinderSetup.exe stubs/UpdateServ
 pids=/tmp/jobsfinder-stubs.pids
 mono stubs/JobSites/bin/Debug/net48/JobSites.exe 8100 > /tmp/jobsfinder-jobsites.log 2>&1 &
 echo $! > "$pids"
-python3 -u -m aiosmtpd -n -l 127.0.0.1:2525 > /tmp/jobsfinder-smtp.log 2>&1 &
+/usr/bin/python3 -u -m aiosmtpd -n -l 127.0.0.1:2525 > /tmp/jobsfinder-smtp.log 2>&1 &
 echo $! >> "$pids"
 python3 -u -m http.server --bind 127.0.0.1 8200 --directory stubs/UpdateServer > /tmp/jobsfinder-updates.log 2>&1 &
 echo $! >> "$pids"

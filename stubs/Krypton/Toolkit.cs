@@ -1,5 +1,6 @@
 // Stand-in for the Krypton toolkit (ComponentFactory.Krypton.Toolkit), which NuGet does not serve.
 // Plain WinForms subclasses with only the members JobsFinder uses; they do the plain WinForms work.
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -20,9 +21,17 @@ namespace ComponentFactory.Krypton.Toolkit
     {
     }
 
-    public class KryptonPanel : Panel
+    public class KryptonPanel : Panel, ISupportInitialize
     {
         public PaletteBackStyle PanelBackStyle { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     /// <summary>Values.Text and Values.Image write through to the button's Text and Image.</summary>
@@ -136,6 +145,22 @@ namespace ComponentFactory.Krypton.Toolkit
 
         public DataGridViewStyles GridStyles { get; private set; }
         public PaletteDataGridViewCells StateNormal { get; private set; }
+
+        private static readonly Bitmap emptyImage = new Bitmap(1, 1);
+
+        /// <summary>
+        /// An image cell without an image is drawn empty when its NullValue is null, as the
+        /// toolkit's grid draws it (Mono's grid would draw its error image).
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (e.Value == null && e.CellStyle.NullValue == null && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                e.Value = emptyImage;
+                e.FormattingApplied = true;
+            }
+        }
     }
 
     public class DataGridViewStyles
