@@ -413,6 +413,13 @@ namespace JobsFinder
 
         private void StartSearch(SiteParser parser, JobsFilter alert)
         {
+            // The previous alert's search of this site ends on this thread (RunWorkerCompleted);
+            // until then StartSearchJobs would start nothing and the alert would save no jobs.
+            while (parser.Running)
+            {
+                Application.DoEvents();
+            }
+
             parser.UpdateData += updateDataHandler;
             parser.Filter = alert;
             parser.StartSearchJobs();

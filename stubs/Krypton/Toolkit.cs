@@ -149,13 +149,13 @@ namespace ComponentFactory.Krypton.Toolkit
         private static readonly Bitmap emptyImage = new Bitmap(1, 1);
 
         /// <summary>
-        /// An image cell without an image is drawn empty when its NullValue is null, as the
-        /// toolkit's grid draws it (Mono's grid would draw its error image).
+        /// An image cell without an image is drawn empty, as the toolkit's grid draws it (Mono's
+        /// grid would draw its error image).
         /// </summary>
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
             base.OnCellFormatting(e);
-            if (e.Value == null && e.CellStyle.NullValue == null && Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            if (e.Value == null && Columns[e.ColumnIndex] is DataGridViewImageColumn)
             {
                 e.Value = emptyImage;
                 e.FormattingApplied = true;
