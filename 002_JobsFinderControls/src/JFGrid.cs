@@ -7,6 +7,7 @@ namespace JobsFinder.Controls
     using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.IO;
     using System.Net;
     using System.Resources;
@@ -275,8 +276,8 @@ namespace JobsFinder.Controls
             this.JobsTable.Columns.Add(new DataColumn("JobTitle"));
             this.JobsTable.Columns.Add(new DataColumn("Company"));
             this.JobsTable.Columns.Add(new DataColumn("Location"));
-            // Date is typed as DateTime so that sorting is chronological. The string assigned in
-            // AddNewJobRow is parsed back into a DateTime.
+            // Date is typed as DateTime so that sorting is chronological. AddNewJobRow assigns the
+            // DateTime it parsed.
             this.JobsTable.Columns.Add(new DataColumn("Date", typeof(DateTime)));
             this.JobsTable.Columns.Add(new DataColumn("JobSite"));
             this.JobsTable.Columns.Add(new DataColumn("JobUrl"));
@@ -327,10 +328,10 @@ namespace JobsFinder.Controls
                         {
                             foreach (DataGridViewCell cell in rows[i].Cells)
                             {
-                                // The search text is used as a regular expression, not a literal,
-                                // and only text cells are tested. A null cell value would throw at
-                                // ToString.
-                                if ((cell is DataGridViewTextBoxCell) && Regex.IsMatch(cell.Value.ToString(), e.What, RegexOptions.IgnoreCase))
+                                // The search text is matched as a literal, so '+' or '(' in it are
+                                // plain characters, and only text cells are tested. A null cell
+                                // value would throw at ToString.
+                                if ((cell is DataGridViewTextBoxCell) && Regex.IsMatch(cell.Value.ToString(), Regex.Escape(e.What), RegexOptions.IgnoreCase))
                                 {
                                     num = cell.RowIndex;
                                     break;
@@ -349,7 +350,7 @@ namespace JobsFinder.Controls
                             {
                                 foreach (DataGridViewCell cell2 in rows[j].Cells)
                                 {
-                                    if ((cell2 is DataGridViewTextBoxCell) && Regex.IsMatch(cell2.Value.ToString(), e.What, RegexOptions.IgnoreCase))
+                                    if ((cell2 is DataGridViewTextBoxCell) && Regex.IsMatch(cell2.Value.ToString(), Regex.Escape(e.What), RegexOptions.IgnoreCase))
                                     {
                                         num = cell2.RowIndex;
                                         break;
@@ -505,6 +506,8 @@ namespace JobsFinder.Controls
         /// </summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            // A press that selects no rows leaves nothing to drag.
+            this.jobsToDrag = null;
             int rowIndex = base.HitTest(e.X, e.Y).RowIndex;
             if (rowIndex != -1)
             {
@@ -691,6 +694,7 @@ namespace JobsFinder.Controls
                 form.Owner = base.FindForm();
                 form.FindInList += new FindInListHandler(this.FindInList);
                 form.ShowDialog();
+                form.Dispose();
             }
         }
 
@@ -709,11 +713,12 @@ namespace JobsFinder.Controls
                     row["JobTitle"] = job.JobTitle;
                     row["Company"] = job.Company;
                     row["Location"] = job.Location;
-                    // DateTime.Parse uses the current culture and throws on text it cannot parse.
-                    // The exception reaches the caller, and the row is not added.
-                    DateTime time = DateTime.Parse(job.Date);
+                    // dd.MM.yyyy, as lists and parsers write it, is read in any culture, other text
+                    // with the current culture. Text neither reads throws; the exception reaches
+                    // the caller, and the row is not added.
+                    DateTime time = ParseDate(job.Date, "dd.MM.yyyy");
                     job.Date = time.ToString("dd.MM.yyyy");
-                    row["Date"] = job.Date;
+                    row["Date"] = time;
                     row["JobSite"] = job.JobSite;
                     row["JobUrl"] = job.JobUrl;
                     row["CompanyUrl"] = job.CompanyUrl;
@@ -728,9 +733,9 @@ namespace JobsFinder.Controls
                     row["Notes"] = job.Notes;
                     if (this.OpenMode == JobListOpenModes.HistoryMode)
                     {
-                        DateTime time2 = DateTime.Parse(job.VisitedDate);
+                        DateTime time2 = ParseDate(job.VisitedDate, "dd.MM.yyyy HH:mm");
                         job.VisitedDate = time2.ToString("dd.MM.yyyy HH:mm");
-                        row["VisitedDate"] = job.VisitedDate;
+                        row["VisitedDate"] = time2;
                     }
                     this.JobsTable.Rows.Add(row);
                     this.ListChanged = true;
@@ -740,6 +745,12 @@ namespace JobsFinder.Controls
             {
                 throw exception;
             }
+        }
+
+        private static DateTime ParseDate(string text, string format)
+        {
+            DateTime date;
+            return DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.Parse(text);
         }
 
         /// <summary>
@@ -859,6 +870,8 @@ namespace JobsFinder.Controls
         public void SaveJobsListAsXML(string xmlFilePath)
         {
             DataSet set = new DataSet();
+            XmlTextReader reader = null;
+            XmlTextWriter writer = null;
             try
             {
                 // Saves the current view, so the active filter and sort decide which rows are
@@ -866,8 +879,8 @@ namespace JobsFinder.Controls
                 set.Tables.Add(this.JobsTable.DefaultView.ToTable().Copy());
                 // The DataSet XML is copied node by node to reformat it. Only elements, text and
                 // end elements are copied, so attributes and other node kinds are dropped.
-                XmlTextReader reader = new XmlTextReader(set.GetXml(), XmlNodeType.Element, null);
-                XmlTextWriter writer = new XmlTextWriter(xmlFilePath, Encoding.UTF8);
+                reader = new XmlTextReader(set.GetXml(), XmlNodeType.Element, null);
+                writer = new XmlTextWriter(xmlFilePath, Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument();
                 string text = string.Empty;
@@ -908,8 +921,6 @@ namespace JobsFinder.Controls
                 }
                 writer.WriteEndDocument();
                 writer.Flush();
-                reader.Close();
-                writer.Close();
                 this.ListChanged = false;
             }
             catch (Exception exception2)
@@ -918,6 +929,14 @@ namespace JobsFinder.Controls
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
+                if (writer != null)
+                {
+                    writer.Close();
+                }
                 set.Dispose();
             }
         }
@@ -1060,10 +1079,13 @@ namespace JobsFinder.Controls
             {
                 MailEditForm form = new MailEditForm(this.ResourceManager);
                 DialogResult result = form.ShowDialog();
+                string to = form.To;
+                string message = form.Message;
+                form.Dispose();
                 if (result == DialogResult.OK)
                 {
                     new Thread(delegate() {
-                        this.SendMail(form.To, form.Message);
+                        this.SendMail(to, message);
                     }).Start();
                     this.waitForm = new WaitForm(this.ResourceManager.GetString("msg_wait_MailSending"));
                     this.waitForm.ShowDialog();
