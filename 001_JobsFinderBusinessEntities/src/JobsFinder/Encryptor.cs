@@ -62,7 +62,12 @@ namespace JobsFinder
             // Plain text is never longer than the cipher text, so this buffer is large enough.
             byte[] PlainText = new byte[EncryptedData.Length];
 
-            int DecryptedCount = cryptoStream.Read(PlainText, 0, PlainText.Length);
+            // A read may return fewer bytes than asked for, so reading goes on until the end.
+            int DecryptedCount = 0, count;
+            while ((count = cryptoStream.Read(PlainText, DecryptedCount, PlainText.Length - DecryptedCount)) > 0)
+            {
+                DecryptedCount += count;
+            }
 
             memoryStream.Close();
             cryptoStream.Close();

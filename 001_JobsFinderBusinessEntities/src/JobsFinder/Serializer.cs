@@ -15,10 +15,11 @@ namespace JobsFinder
         /// </summary>
         public static void Save<T>(T obj, string path)
         {
-            StreamWriter sw = new StreamWriter(path, false);
-            XmlSerializer serializer = new XmlSerializer(typeof(T));
-            serializer.Serialize(sw, obj);
-            sw.Close();
+            using (StreamWriter sw = new StreamWriter(path, false))
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(T));
+                serializer.Serialize(sw, obj);
+            }
         }
         /// <summary>
         /// Returns default(T), null for classes, when the file does not exist, so callers must
@@ -29,10 +30,11 @@ namespace JobsFinder
             object tempObj = null;
             if (File.Exists(path))
             {
-                StreamReader sr = new StreamReader(path);
-                XmlSerializer serializer = new XmlSerializer(typeof(T));
-                tempObj = serializer.Deserialize(sr);
-                sr.Close();
+                using (StreamReader sr = new StreamReader(path))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(T));
+                    tempObj = serializer.Deserialize(sr);
+                }
             }
             return (T)tempObj;
         }
