@@ -291,8 +291,8 @@ namespace JobsFinder
                 string date = sHtml.Substring(0, sHtml.IndexOf("<"));
                 date = date.Trim();
 
-                // A date such as "12 Martie" becomes "12.03" plus the current year, so listings
-                // from the previous year get the wrong year.
+                // A date such as "12 Martie" becomes "12.03" plus the current year, or the year
+                // before when that month is still to come.
                 date = GetDate(date);
 
                 Job job = new Job(title,
@@ -323,9 +323,12 @@ namespace JobsFinder
                 string[] dates = siteDate.Split(separators, StringSplitOptions.RemoveEmptyEntries);
                 // A month name not in the table gives null, which concatenates as empty, for
                 // example "12..2024"; a date with fewer than two words throws.
+                int year = DateTime.Now.Year;
+                if (Convert.ToInt32((string)Months[dates[1]]) > DateTime.Now.Month)
+                    year--;
                 result = dates[0] + "." +
                         (string)Months[dates[1]] + "." +
-                        DateTime.Now.Year.ToString();
+                        year.ToString();
             }
             catch (Exception ex)
             {

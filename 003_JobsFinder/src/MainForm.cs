@@ -122,13 +122,9 @@ namespace JobsFinder
         private void mnuAbout_Click(object sender, EventArgs e)
         {
             AboutForm aboutForm = new AboutForm();            
-            DialogResult result = aboutForm.ShowDialog();
-
-            if (result == DialogResult.Cancel)
-            {
-                aboutForm.Close();
-                aboutForm.Dispose();
-            }            
+            aboutForm.ShowDialog();
+            aboutForm.Close();
+            aboutForm.Dispose();
         }
 
         private void mnuNewJobsList_Click(object sender, EventArgs e)

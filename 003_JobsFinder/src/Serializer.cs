@@ -9,10 +9,11 @@ namespace JobsFinder
         public static void Save<T>(T obj, String path)
         {
             // false overwrites any existing file instead of appending to it.
-            StreamWriter myWriter = new StreamWriter(path, false);
-            XmlSerializer mySerializer = new XmlSerializer(typeof(T));
-            mySerializer.Serialize(myWriter, obj);
-            myWriter.Close();
+            using (StreamWriter myWriter = new StreamWriter(path, false))
+            {
+                XmlSerializer mySerializer = new XmlSerializer(typeof(T));
+                mySerializer.Serialize(myWriter, obj);
+            }
         }
         public static T Load<T>(String path)
         {
@@ -21,10 +22,11 @@ namespace JobsFinder
             // throwing.
             if (File.Exists(path))
             {
-                StreamReader myReader = new StreamReader(path);
-                XmlSerializer mySerializer = new XmlSerializer(typeof(T));
-                obj = mySerializer.Deserialize(myReader);
-                myReader.Close();
+                using (StreamReader myReader = new StreamReader(path))
+                {
+                    XmlSerializer mySerializer = new XmlSerializer(typeof(T));
+                    obj = mySerializer.Deserialize(myReader);
+                }
             }
             return (T)obj;
         }

@@ -529,7 +529,7 @@ namespace JobsFinder
                                         // clears the marks left on shortened texts.
                                         arRow[i] = arRow[i].ToString().Replace("amp;", "");
                                         arRow[i] = arRow[i].ToString().Replace("...", "");
-                                        arRow[i].ToString().Trim();
+                                        arRow[i] = arRow[i].ToString().Trim();
                                     }
 
                                     if (arRow.Count > 4)
@@ -602,7 +602,7 @@ namespace JobsFinder
                     {
                         arRow[i] = arRow[i].ToString().Replace("amp;", "");
                         arRow[i] = arRow[i].ToString().Replace("...", "");
-                        arRow[i].ToString().Trim();
+                        arRow[i] = arRow[i].ToString().Trim();
                     }
 
                     if (arRow.Count > 4)

@@ -65,6 +65,9 @@ namespace JobsFinder
             string PostData = string.Empty, KeyWord = string.Empty;
 
             KeyWord = this.Filter.Keyword;
+            KeyWord = KeyWord.Replace("%", "%25"); // '%' first, so the escapes below stay as they are
+            KeyWord = KeyWord.Replace("&", "%26"); // '&' would start another field
+            KeyWord = KeyWord.Replace("=", "%3D");
             KeyWord = KeyWord.Replace("+", "%2B"); // '+' invalid under postmethod
             KeyWord = KeyWord.Replace(" ", "+"); // ' ' means '+' under postmethod           
             KeyWord = KeyWord.Replace("#", "%23"); // '#' invalid under postmethod .. just bring job titles with '#', dont go in detail mode not yet
@@ -87,7 +90,8 @@ namespace JobsFinder
 
         /// <summary>
         /// Runs one search for each pair of Hipo domain and Hipo location in the filter, and adds
-        /// all rows to one list. Any failure returns the jobs gathered so far, so an empty result
+        /// all rows to one list. A later page is fetched once: the site pages only the search posted
+        /// last. Any failure returns the jobs gathered so far, so an empty result
         /// ends the search in CheckResults.
         /// </summary>
         public override List<Job> GetJobsList(int increment)
@@ -198,6 +202,9 @@ namespace JobsFinder
                                             }
                                         }
                                     }
+
+                                    if (increment != this.StartPageNo)
+                                        return jobsList;
                                 }
                             }
                         }
@@ -215,7 +222,7 @@ namespace JobsFinder
         /// <summary>
         /// Collects (job link, company link) pairs in row order, keyed 0, 1, 2 and so on. Each link
         /// runs from a "/locuri_de_munca" or "/vizualizareFirma" match to the next double quote.
-        /// Scanning stops when no "&lt;td" lies past the start, or when no quote follows a link.
+        /// Scanning stops when no "&lt;td" is left, or when no quote follows a link.
         /// </summary>
         public override Hashtable GetUrls(string text)
         {
@@ -228,7 +235,7 @@ namespace JobsFinder
             {
                 while (indexHttp >= 0)
                 {
-                    if (text.IndexOf("<td") <= 0)
+                    if (text.IndexOf("<td") < 0)
                         break;
 
                     text = text.Remove(0, text.IndexOf("<td"));

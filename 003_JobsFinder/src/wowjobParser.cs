@@ -42,8 +42,12 @@ namespace JobsFinder
             string sParams = string.Empty;
             string sKeyWord = string.Empty;
             sKeyWord = Filter.Keyword;
-            // "+" is encoded before spaces are turned into "+", so a literal plus in the keyword
-            // is not read back as a space.
+            // "%" is encoded first, so the escapes below stay as they are; "&" and "=" would start
+            // another parameter. "+" is encoded before spaces are turned into "+", so a literal
+            // plus in the keyword is not read back as a space.
+            sKeyWord = sKeyWord.Replace("%", "%25");
+            sKeyWord = sKeyWord.Replace("&", "%26");
+            sKeyWord = sKeyWord.Replace("=", "%3D");
             sKeyWord = sKeyWord.Replace("+", "%2B");
             sKeyWord = sKeyWord.Replace(" ", "+");
             sKeyWord = sKeyWord.Replace("#", "%23");
@@ -109,7 +113,6 @@ namespace JobsFinder
         private List<Job> ParseDocument(string document)
         {
             List<Job> result = new List<Job>();
-            bool bFirstFound = true;
             try
             {
                 int index = document.IndexOf("<div class=\"jobtitle");
@@ -134,20 +137,16 @@ namespace JobsFinder
                     sDateGen = date;
                     string[] stopTags = { "<span class=\"company", "<span class=\"green_bold_big" };
                     int iCutStop = Globals.MinimIndexOf(document, stopTags);
-                    // index is the block's offset before the text was cut, so the company tag is
-                    // taken only when it lies within that distance of the current position.
-                    if (iCutStop < index && iCutStop >= 0)
+                    // The company tag is taken only when it lies before the next job block.
+                    index = document.IndexOf("<div class=\"jobtitle");
+                    if (iCutStop >= 0 && (iCutStop < index || index < 0))
                     {
                         document = document.Remove(0, iCutStop);
                         document = document.Remove(0, document.IndexOf(">") + 1);
                         sFirm = document.Substring(0, document.IndexOf("<"));
                     }
                     sFirm = sFirm != string.Empty ? sFirm : "CONFIDENTIAL";
-                    // The first block found is never added to the results, so the first match on
-                    // each page is always dropped.
-                    if (!bFirstFound)
-                        result.Add(new Job(sJobTitle, sFirm, sOras, sDateGen, sJobUrl, string.Empty, Globals.Sites[3].Name, JobApplied.No.ToString(), string.Empty));
-                    bFirstFound = false;
+                    result.Add(new Job(sJobTitle, sFirm, sOras, sDateGen, sJobUrl, string.Empty, Globals.Sites[3].Name, JobApplied.No.ToString(), string.Empty));
                     index = document.IndexOf("<div class=\"jobtitle");
                 }
             }

@@ -28,6 +28,14 @@ namespace JobsFinder.Tests
                     Assert.All(jobs, j => Assert.StartsWith(Globals.Sites[(int)parser.SiteId].Url + "/", j.JobUrl));
                 }
                 Assert.True(JobSitesStart.ExpectedTitles(SiteId.MyJob, "bucuresti", "programator").Count > 5);
+
+                // Two hipo domains: the later page is the last posted search's, read once.
+                filter = JobSitesStart.Filter("", "Bucuresti");
+                filter.Domains.Clear();
+                filter.Domains.Add(Globals.Domains.Find(d => d.Name == "Vanzari").Clone());
+                filter.Domains.Add(Globals.Domains.Find(d => d.Name == "IT").Clone());
+                Assert.Equal(JobSitesStart.ExpectedTitles(SiteId.Hipo, "101", ""),
+                    JobSitesStart.Search(new hipoParser(Globals.Sites[4].Url), filter).Select(j => j.JobTitle).OrderBy(t => t));
             }
         }
 
