@@ -105,7 +105,6 @@ namespace JobsFinder
             // 
             // mnuOpenJobsList
             // 
-            this.mnuOpenJobsList.Alignment = System.Windows.Forms.ToolStripItemAlignment.Right;
             this.mnuOpenJobsList.Image = ((System.Drawing.Image)(resources.GetObject("mnuOpenJobsList.Image")));
             this.mnuOpenJobsList.Name = "mnuOpenJobsList";
             this.mnuOpenJobsList.Size = new System.Drawing.Size(152, 22);
