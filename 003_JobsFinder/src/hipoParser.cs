@@ -91,8 +91,8 @@ namespace JobsFinder
         /// <summary>
         /// Runs one search for each pair of Hipo domain and Hipo location in the filter, and adds
         /// all rows to one list. A later page is fetched once: the site pages only the search posted
-        /// last. Any failure returns the jobs gathered so far, so an empty result
-        /// ends the search in CheckResults.
+        /// last. Any failure returns the jobs gathered so far, so an empty result ends the search
+        /// in CheckResults.
         /// </summary>
         public override List<Job> GetJobsList(int increment)
         {
