@@ -747,7 +747,11 @@ namespace JobsFinder.Controls
             }
         }
 
-        private static DateTime ParseDate(string text, string format)
+        /// <summary>
+        /// Reads text in the given day-first format in any culture, other text with the current
+        /// culture.
+        /// </summary>
+        public static DateTime ParseDate(string text, string format)
         {
             DateTime date;
             return DateTime.TryParseExact(text, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out date) ? date : DateTime.Parse(text);

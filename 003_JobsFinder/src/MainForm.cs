@@ -471,13 +471,12 @@ namespace JobsFinder
 
                 foreach (Job job in newJobsList)
                 {
-                    // An interval key of 0 keeps only jobs dated today. Today is rebuilt from a
-                    // dd.MM.yyyy string so both sides parse the same way and compare with no time
-                    // part. A job.Date that DateTime.Parse cannot read throws here.
+                    // An interval key of 0 keeps only jobs dated today; both sides compare with no
+                    // time part. A job.Date that JFGrid.ParseDate cannot read throws here.
                     if (CurrentAlert.SearchInterval.Key == 0)
                     {
-                        dtJobDate = DateTime.Parse(job.Date);
-                        dtNow = DateTime.Parse(DateTime.Now.ToString("dd.MM.yyyy"));
+                        dtJobDate = JFGrid.ParseDate(job.Date, "dd.MM.yyyy");
+                        dtNow = DateTime.Now.Date;
 
                         if (dtJobDate != dtNow)
                         {
