@@ -18,7 +18,7 @@ echo $! >> "$pids"
 python3 -u -m http.server --bind 127.0.0.1 8200 --directory stubs/UpdateServer > /tmp/jobsfinder-updates.log 2>&1 &
 echo $! >> "$pids"
 
-out=003_JobsFinder/bin/Debug/net48
+out=JobsFinder/bin/Debug/net48
 python3 - "$out/JobsFinder.exe.config" <<'PY'
 import re, sys
 addresses = {"MyJobUrl": "http://127.0.0.1:8100", "eJobsUrl": "http://127.0.0.1:8101", "RomJobUrl": "http://127.0.0.1:8102",
