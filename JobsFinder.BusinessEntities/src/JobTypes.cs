@@ -31,45 +31,44 @@ namespace JobsFinder.BusinessEntities
         public void Load()
         {
             Clear();
-            JobType jobType = null;
             // SiteJobTypes is indexed by site position, so these assignments assume at least five
             // sites were passed in; fewer throws ArgumentOutOfRangeException.
-            jobType = new JobType(true, Sites);
+            JobType jobType = new JobType(true, Sites);
             jobType.Key = 0;
             jobType.Name = ResourceManager.GetString("JobType_All");
             // For "all", the first three sites get an empty identifier while the last two get "0".
-            jobType.SiteJobTypes[0].Id = string.Empty;
-            jobType.SiteJobTypes[1].Id = string.Empty;
-            jobType.SiteJobTypes[2].Id = string.Empty;
-            jobType.SiteJobTypes[3].Id = "0";
-            jobType.SiteJobTypes[4].Id = "0";
+            jobType.SiteJobTypes[(int)SiteId.MyJob].Id = string.Empty;
+            jobType.SiteJobTypes[(int)SiteId.eJobs].Id = string.Empty;
+            jobType.SiteJobTypes[(int)SiteId.romjob].Id = string.Empty;
+            jobType.SiteJobTypes[(int)SiteId.Wowjob].Id = "0";
+            jobType.SiteJobTypes[(int)SiteId.Hipo].Id = "0";
             Add(jobType);
             jobType = new JobType(true, Sites);
             jobType.Key = 1;
             jobType.Name = ResourceManager.GetString("JobType_FullTime");
-            jobType.SiteJobTypes[0].Id = "full-time";
-            jobType.SiteJobTypes[1].Id = "full";
-            jobType.SiteJobTypes[2].Id = "205";
-            jobType.SiteJobTypes[3].Id = "1";
-            jobType.SiteJobTypes[4].Id = "1";
+            jobType.SiteJobTypes[(int)SiteId.MyJob].Id = "full-time";
+            jobType.SiteJobTypes[(int)SiteId.eJobs].Id = "full";
+            jobType.SiteJobTypes[(int)SiteId.romjob].Id = "205";
+            jobType.SiteJobTypes[(int)SiteId.Wowjob].Id = "1";
+            jobType.SiteJobTypes[(int)SiteId.Hipo].Id = "1";
             Add(jobType);
             jobType = new JobType(true, Sites);
             jobType.Key = 2;
             jobType.Name = ResourceManager.GetString("JobType_PartTime");
-            jobType.SiteJobTypes[0].Id = "part-time";
-            jobType.SiteJobTypes[1].Id = "part";
-            jobType.SiteJobTypes[2].Id = "209";
-            jobType.SiteJobTypes[3].Id = "2";
-            jobType.SiteJobTypes[4].Id = "2";
+            jobType.SiteJobTypes[(int)SiteId.MyJob].Id = "part-time";
+            jobType.SiteJobTypes[(int)SiteId.eJobs].Id = "part";
+            jobType.SiteJobTypes[(int)SiteId.romjob].Id = "209";
+            jobType.SiteJobTypes[(int)SiteId.Wowjob].Id = "2";
+            jobType.SiteJobTypes[(int)SiteId.Hipo].Id = "2";
             Add(jobType);
             jobType = new JobType(true, Sites);
             jobType.Key = 3;
             jobType.Name = ResourceManager.GetString("JobType_ProjectBased");
-            jobType.SiteJobTypes[0].Id = "proiect-unic";
-            jobType.SiteJobTypes[1].Id = "project";
-            jobType.SiteJobTypes[2].Id = "211";
-            jobType.SiteJobTypes[3].Id = "3";
-            jobType.SiteJobTypes[4].Id = "3";
+            jobType.SiteJobTypes[(int)SiteId.MyJob].Id = "proiect-unic";
+            jobType.SiteJobTypes[(int)SiteId.eJobs].Id = "project";
+            jobType.SiteJobTypes[(int)SiteId.romjob].Id = "211";
+            jobType.SiteJobTypes[(int)SiteId.Wowjob].Id = "3";
+            jobType.SiteJobTypes[(int)SiteId.Hipo].Id = "3";
             Add(jobType);
         }
         #endregion

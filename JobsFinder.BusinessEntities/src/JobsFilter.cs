@@ -197,17 +197,17 @@ namespace JobsFinder.BusinessEntities
                 if (row["SearchInterval"] != null)
                 {
                     short keySearchInterval = Convert.ToInt16(row["SearchInterval"].ToString());
-                    SearchInterval searchInterval = globalSearchIntervals.Find(delegate(SearchInterval si) { return si.Key == keySearchInterval; });
-                    // Unlike domains and location, an unknown key here leaves searchInterval null
-                    // and the Clone call throws.
-                    SearchInterval = searchInterval.Clone();
+                    SearchInterval currentSearchInterval = globalSearchIntervals.Find(delegate(SearchInterval si) { return si.Key == keySearchInterval; });
+                    // Unlike domains and location, an unknown key here leaves currentSearchInterval
+                    // null and the Clone call throws.
+                    SearchInterval = currentSearchInterval.Clone();
                 }
                 if (row["JobType"] != null)
                 {
                     short keyJobType = Convert.ToInt16(row["JobType"].ToString());
-                    JobType jobType = globalJobTypes.Find(delegate(JobType jt) { return jt.Key == keyJobType; });
-                    // An unknown job type key makes jobType null and throws here.
-                    JobType = jobType.Clone();
+                    JobType currentJobType = globalJobTypes.Find(delegate(JobType jt) { return jt.Key == keyJobType; });
+                    // An unknown job type key makes currentJobType null and throws here.
+                    JobType = currentJobType.Clone();
                 }
                 if (row["CareerBuilderYN"] != null)
                 {
@@ -228,9 +228,9 @@ namespace JobsFinder.BusinessEntities
                 if (row["CareerLevel"] != null)
                 {
                     short keyCareerLevel = Convert.ToInt16(row["CareerLevel"].ToString());
-                    CareerLevel careerLevel = globalCareerLevels.Find(delegate(CareerLevel cl) { return cl.Key == keyCareerLevel; });
-                    // An unknown career level key makes careerLevel null and throws here.
-                    CareerLevel = careerLevel.Clone();
+                    CareerLevel currentCareerLevel = globalCareerLevels.Find(delegate(CareerLevel cl) { return cl.Key == keyCareerLevel; });
+                    // An unknown career level key makes currentCareerLevel null and throws here.
+                    CareerLevel = currentCareerLevel.Clone();
                 }
                 if (row["AlertYN"] != null)
                 {

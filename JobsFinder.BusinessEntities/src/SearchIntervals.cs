@@ -19,23 +19,21 @@ namespace JobsFinder.BusinessEntities
         }
 
         /// <summary>
-        /// Rebuilds the list with Key running 0 to 5. Only indexes 0, 1 and 3 (MyJob, eJobs,
-        /// wowjob) get values. romjob and hipo keep their default Id, and the sites list needs at
-        /// least four entries or the indexer throws.
+        /// Rebuilds the list with Key running 0 to 5. Only MyJob, eJobs and Wowjob get values.
+        /// romjob and Hipo keep their default Id, and the sites list needs at least four entries or
+        /// the indexer throws.
         /// </summary>
         public void Load()
         {
             Clear();
-            SearchInterval searchInterval = null;
-
-            searchInterval = new SearchInterval(true, Sites);
+            SearchInterval searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 0;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_All");
             // An empty Id for MyJob and eJobs, and "0" for wowjob, is what "All" maps to, so no
             // age limit is applied.
-            searchInterval.SiteSearchIntervals[0].Id = string.Empty;
-            searchInterval.SiteSearchIntervals[1].Id = string.Empty;
-            searchInterval.SiteSearchIntervals[3].Id = "0";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = string.Empty;
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = string.Empty;
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "0";
             Add(searchInterval);
 
             // "Today" and "24 hours" send the same values to every site, since the sites offer
@@ -43,41 +41,41 @@ namespace JobsFinder.BusinessEntities
             searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 1;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_Today");
-            searchInterval.SiteSearchIntervals[0].Id = "1";
-            searchInterval.SiteSearchIntervals[1].Id = "1_DAY";
-            searchInterval.SiteSearchIntervals[3].Id = "1";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = "1";
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = "1_DAY";
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "1";
             Add(searchInterval);
 
             searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 2;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_24Hours");
-            searchInterval.SiteSearchIntervals[0].Id = "1";
-            searchInterval.SiteSearchIntervals[1].Id = "1_DAY";
-            searchInterval.SiteSearchIntervals[3].Id = "1";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = "1";
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = "1_DAY";
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "1";
             Add(searchInterval);
 
             searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 3;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_48Hours");
-            searchInterval.SiteSearchIntervals[0].Id = "2";
-            searchInterval.SiteSearchIntervals[1].Id = "2_DAY";
-            searchInterval.SiteSearchIntervals[3].Id = "2";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = "2";
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = "2_DAY";
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "2";
             Add(searchInterval);
 
             searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 4;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_7Days");
-            searchInterval.SiteSearchIntervals[0].Id = "7";
-            searchInterval.SiteSearchIntervals[1].Id = "1_WEEK";
-            searchInterval.SiteSearchIntervals[3].Id = "7";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = "7";
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = "1_WEEK";
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "7";
             Add(searchInterval);
 
             searchInterval = new SearchInterval(true, Sites);
             searchInterval.Key = 5;
             searchInterval.Name = ResourceManager.GetString("SearchInterval_1Month");
-            searchInterval.SiteSearchIntervals[0].Id = "30";
-            searchInterval.SiteSearchIntervals[1].Id = "1_MONTH";
-            searchInterval.SiteSearchIntervals[3].Id = "30";
+            searchInterval.SiteSearchIntervals[(int)SiteId.MyJob].Id = "30";
+            searchInterval.SiteSearchIntervals[(int)SiteId.eJobs].Id = "1_MONTH";
+            searchInterval.SiteSearchIntervals[(int)SiteId.Wowjob].Id = "30";
             Add(searchInterval);
            
         }

@@ -43,8 +43,7 @@ namespace JobsFinder
             memoryStream.Close();
             cryptoStream.Close();
 
-            string cipherString = Convert.ToBase64String(CipherBytes);
-            return cipherString;
+            return Convert.ToBase64String(CipherBytes);
         }
         public static string Decrypt(string InputText)
         {
@@ -72,8 +71,7 @@ namespace JobsFinder
             memoryStream.Close();
             cryptoStream.Close();
 
-            string decryptedData = Encoding.Unicode.GetString(PlainText, 0, DecryptedCount);
-            return decryptedData;
+            return Encoding.Unicode.GetString(PlainText, 0, DecryptedCount);
         }
         #endregion
     }
