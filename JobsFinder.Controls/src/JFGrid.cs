@@ -45,27 +45,27 @@ namespace JobsFinder.Controls
         {
             add
             {
-                SetSaveStatusHandler handler2;
-                SetSaveStatusHandler setSaveStatus = this.setSaveStatusHandler;
+                SetSaveStatusHandler expected;
+                SetSaveStatusHandler current = this.setSaveStatusHandler;
                 do
                 {
-                    handler2 = setSaveStatus;
-                    SetSaveStatusHandler handler3 = (SetSaveStatusHandler)Delegate.Combine(handler2, value);
-                    setSaveStatus = Interlocked.CompareExchange<SetSaveStatusHandler>(ref this.setSaveStatusHandler, handler3, handler2);
+                    expected = current;
+                    SetSaveStatusHandler combined = (SetSaveStatusHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<SetSaveStatusHandler>(ref this.setSaveStatusHandler, combined, expected);
                 }
-                while (setSaveStatus != handler2);
+                while (current != expected);
             }
             remove
             {
-                SetSaveStatusHandler handler2;
-                SetSaveStatusHandler setSaveStatus = this.setSaveStatusHandler;
+                SetSaveStatusHandler expected;
+                SetSaveStatusHandler current = this.setSaveStatusHandler;
                 do
                 {
-                    handler2 = setSaveStatus;
-                    SetSaveStatusHandler handler3 = (SetSaveStatusHandler)Delegate.Remove(handler2, value);
-                    setSaveStatus = Interlocked.CompareExchange<SetSaveStatusHandler>(ref this.setSaveStatusHandler, handler3, handler2);
+                    expected = current;
+                    SetSaveStatusHandler reduced = (SetSaveStatusHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<SetSaveStatusHandler>(ref this.setSaveStatusHandler, reduced, expected);
                 }
-                while (setSaveStatus != handler2);
+                while (current != expected);
             }
         }
 
@@ -76,27 +76,27 @@ namespace JobsFinder.Controls
         {
             add
             {
-                SetResultsHandler handler2;
-                SetResultsHandler setResults = this.setResultsHandler;
+                SetResultsHandler expected;
+                SetResultsHandler current = this.setResultsHandler;
                 do
                 {
-                    handler2 = setResults;
-                    SetResultsHandler handler3 = (SetResultsHandler)Delegate.Combine(handler2, value);
-                    setResults = Interlocked.CompareExchange<SetResultsHandler>(ref this.setResultsHandler, handler3, handler2);
+                    expected = current;
+                    SetResultsHandler combined = (SetResultsHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<SetResultsHandler>(ref this.setResultsHandler, combined, expected);
                 }
-                while (setResults != handler2);
+                while (current != expected);
             }
             remove
             {
-                SetResultsHandler handler2;
-                SetResultsHandler setResults = this.setResultsHandler;
+                SetResultsHandler expected;
+                SetResultsHandler current = this.setResultsHandler;
                 do
                 {
-                    handler2 = setResults;
-                    SetResultsHandler handler3 = (SetResultsHandler)Delegate.Remove(handler2, value);
-                    setResults = Interlocked.CompareExchange<SetResultsHandler>(ref this.setResultsHandler, handler3, handler2);
+                    expected = current;
+                    SetResultsHandler reduced = (SetResultsHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<SetResultsHandler>(ref this.setResultsHandler, reduced, expected);
                 }
-                while (setResults != handler2);
+                while (current != expected);
             }
         }
 
@@ -107,27 +107,27 @@ namespace JobsFinder.Controls
         {
             add
             {
-                DisplayJobHandler handler2;
-                DisplayJobHandler displayDetail = this.displayDetailHandler;
+                DisplayJobHandler expected;
+                DisplayJobHandler current = this.displayDetailHandler;
                 do
                 {
-                    handler2 = displayDetail;
-                    DisplayJobHandler handler3 = (DisplayJobHandler)Delegate.Combine(handler2, value);
-                    displayDetail = Interlocked.CompareExchange<DisplayJobHandler>(ref this.displayDetailHandler, handler3, handler2);
+                    expected = current;
+                    DisplayJobHandler combined = (DisplayJobHandler)Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange<DisplayJobHandler>(ref this.displayDetailHandler, combined, expected);
                 }
-                while (displayDetail != handler2);
+                while (current != expected);
             }
             remove
             {
-                DisplayJobHandler handler2;
-                DisplayJobHandler displayDetail = this.displayDetailHandler;
+                DisplayJobHandler expected;
+                DisplayJobHandler current = this.displayDetailHandler;
                 do
                 {
-                    handler2 = displayDetail;
-                    DisplayJobHandler handler3 = (DisplayJobHandler)Delegate.Remove(handler2, value);
-                    displayDetail = Interlocked.CompareExchange<DisplayJobHandler>(ref this.displayDetailHandler, handler3, handler2);
+                    expected = current;
+                    DisplayJobHandler reduced = (DisplayJobHandler)Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange<DisplayJobHandler>(ref this.displayDetailHandler, reduced, expected);
                 }
-                while (displayDetail != handler2);
+                while (current != expected);
             }
         }
 
@@ -169,45 +169,43 @@ namespace JobsFinder.Controls
         private void BuildGridMenu()
         {
             this.mnuGrid = new ContextMenuStrip();
-            ToolStripItem item = null;
-            string text = string.Empty;
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuJobDetails_Click), "mnuJobDetails");
+            ToolStripItem item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuJobDetails_Click), "mnuJobDetails");
             this.mnuGrid.Items.Add(item);
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuCompanyDetails_Click), "mnuCompanyDetails");
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuCompanyDetails_Click), "mnuCompanyDetails");
             this.mnuGrid.Items.Add(item);
             this.mnuGrid.Items.Add(new ToolStripSeparator());
             // The shortcut-key constructor overload takes no name, so the name is set on the next
             // line.
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuFindInList_Click), Keys.Control | Keys.F);
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuFindInList_Click), Keys.Control | Keys.F);
             item.Name = "mnuFindInList";
             this.mnuGrid.Items.Add(item);
             this.mnuGrid.Items.Add(new ToolStripSeparator());
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuMarkAsApplied_Click), "mnuMarkAsApplied");
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuMarkAsApplied_Click), "mnuMarkAsApplied");
             this.mnuGrid.Items.Add(item);
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuMarkAsUnapplied_Click), "mnuMarkAsUnapplied");
-            this.mnuGrid.Items.Add(item);
-            this.mnuGrid.Items.Add(new ToolStripSeparator());
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuEditNote_Click), "mnuEditNote");
-            this.mnuGrid.Items.Add(item);
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuRemoveNote_Click), "mnuRemoveNote");
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuMarkAsUnapplied_Click), "mnuMarkAsUnapplied");
             this.mnuGrid.Items.Add(item);
             this.mnuGrid.Items.Add(new ToolStripSeparator());
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuSendMail_Click), "mnuSendMail");
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuEditNote_Click), "mnuEditNote");
+            this.mnuGrid.Items.Add(item);
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuRemoveNote_Click), "mnuRemoveNote");
             this.mnuGrid.Items.Add(item);
             this.mnuGrid.Items.Add(new ToolStripSeparator());
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuDeleteJob_Click), Keys.Delete);
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuSendMail_Click), "mnuSendMail");
+            this.mnuGrid.Items.Add(item);
+            this.mnuGrid.Items.Add(new ToolStripSeparator());
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuDeleteJob_Click), Keys.Delete);
             item.Name = "mnuDeleteJob";
             this.mnuGrid.Items.Add(item);
-            item = new ToolStripMenuItem(text, null, new EventHandler(this.mnuClearList_Click), (string)null);
+            item = new ToolStripMenuItem(string.Empty, null, new EventHandler(this.mnuClearList_Click), null);
             item.Name = "mnuClearList";
             this.mnuGrid.Items.Add(item);
             this.mnuGrid.Items.Add(new ToolStripSeparator());
             // Save and Load have no click handler here. They are named so that SetMenu and the
             // ResourceManager setter can find them.
-            item = new ToolStripMenuItem(text, null, null, Keys.Control | Keys.S);
+            item = new ToolStripMenuItem(string.Empty, null, null, Keys.Control | Keys.S);
             item.Name = "mnuSaveList";
             this.mnuGrid.Items.Add(item);
-            item = new ToolStripMenuItem(text, null, null, "mnuLoadList");
+            item = new ToolStripMenuItem(string.Empty, null, null, "mnuLoadList");
             this.mnuGrid.Items.Add(item);
         }
 
@@ -221,22 +219,22 @@ namespace JobsFinder.Controls
             {
                 base.Columns.Clear();
             }
-            DataGridViewImageColumn column = new DataGridViewImageColumn();
-            column.Name = "Applied";
-            column.HeaderText = this.ResourceManager.GetString("Applied_Text");
-            column.Width = 0x41;
-            column.DefaultCellStyle.NullValue = null;
+            DataGridViewImageColumn appliedColumn = new DataGridViewImageColumn();
+            appliedColumn.Name = "Applied";
+            appliedColumn.HeaderText = this.ResourceManager.GetString("Applied_Text");
+            appliedColumn.Width = 65;
+            appliedColumn.DefaultCellStyle.NullValue = null;
             // Programmatic sort mode means a header click does nothing by itself. Sorting on these
             // columns is done in JobsGrid_ColumnHeaderMouseClick.
-            column.SortMode = DataGridViewColumnSortMode.Programmatic;
-            base.Columns.Add(column);
-            DataGridViewImageColumn column2 = new DataGridViewImageColumn();
-            column2.Name = "Notes";
-            column2.HeaderText = this.ResourceManager.GetString("Notes_Text");
-            column2.Width = 0x41;
-            column2.DefaultCellStyle.NullValue = null;
-            column2.SortMode = DataGridViewColumnSortMode.Programmatic;
-            base.Columns.Add(column2);
+            appliedColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+            base.Columns.Add(appliedColumn);
+            DataGridViewImageColumn notesColumn = new DataGridViewImageColumn();
+            notesColumn.Name = "Notes";
+            notesColumn.HeaderText = this.ResourceManager.GetString("Notes_Text");
+            notesColumn.Width = 65;
+            notesColumn.DefaultCellStyle.NullValue = null;
+            notesColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+            base.Columns.Add(notesColumn);
             base.Columns.Add("JobTitle", this.ResourceManager.GetString("JobTitle"));
             base.Columns["JobTitle"].Width = 250;
             base.Columns["JobTitle"].DataPropertyName = "JobTitle";
@@ -270,7 +268,7 @@ namespace JobsFinder.Controls
             base.Columns.Add("CompanyUrl", "Company Url");
             base.Columns["CompanyUrl"].Visible = false;
             base.Columns["CompanyUrl"].DataPropertyName = "CompanyUrl";
-            base.ColumnHeadersHeight = 0x24;
+            base.ColumnHeadersHeight = 36;
             this.JobsTable = new DataTable();
             this.JobsTable.TableName = "Jobs";
             this.JobsTable.Columns.Add(new DataColumn("JobTitle"));
@@ -308,23 +306,22 @@ namespace JobsFinder.Controls
         /// </summary>
         private void FindInList(object sender, FindInListEventArgs e)
         {
-            int num = -1;
+            int foundRowIndex = -1;
             if (base.Rows.Count != 0)
             {
-                string text;
+                string message;
                 // With no selection, the search starts from row 0. Searching down then begins at
                 // row 1.
                 if (base.SelectedRows.Count == 0)
                 {
                     base.Rows[0].Selected = true;
                 }
-                int index = 0;
-                index = base.SelectedRows[0].Index;
+                int startIndex = base.SelectedRows[0].Index;
                 DataGridViewRowCollection rows = base.Rows;
                 switch (e.Direction)
                 {
                     case SearchDirections.Up:
-                        for (int i = index - 1; i > -1; i--)
+                        for (int i = startIndex - 1; i > -1; i--)
                         {
                             foreach (DataGridViewCell cell in rows[i].Cells)
                             {
@@ -333,11 +330,11 @@ namespace JobsFinder.Controls
                                 // value would throw at ToString.
                                 if ((cell is DataGridViewTextBoxCell) && Regex.IsMatch(cell.Value.ToString(), Regex.Escape(e.What), RegexOptions.IgnoreCase))
                                 {
-                                    num = cell.RowIndex;
+                                    foundRowIndex = cell.RowIndex;
                                     break;
                                 }
                             }
-                            if (num > -1)
+                            if (foundRowIndex > -1)
                             {
                                 break;
                             }
@@ -346,17 +343,17 @@ namespace JobsFinder.Controls
 
                     case SearchDirections.Down:
                         {
-                            for (int j = index + 1; j < rows.Count; j++)
+                            for (int j = startIndex + 1; j < rows.Count; j++)
                             {
-                                foreach (DataGridViewCell cell2 in rows[j].Cells)
+                                foreach (DataGridViewCell cell in rows[j].Cells)
                                 {
-                                    if ((cell2 is DataGridViewTextBoxCell) && Regex.IsMatch(cell2.Value.ToString(), Regex.Escape(e.What), RegexOptions.IgnoreCase))
+                                    if ((cell is DataGridViewTextBoxCell) && Regex.IsMatch(cell.Value.ToString(), Regex.Escape(e.What), RegexOptions.IgnoreCase))
                                     {
-                                        num = cell2.RowIndex;
+                                        foundRowIndex = cell.RowIndex;
                                         break;
                                     }
                                 }
-                                if (num > -1)
+                                if (foundRowIndex > -1)
                                 {
                                     break;
                                 }
@@ -364,33 +361,33 @@ namespace JobsFinder.Controls
                             break;
                         }
                 }
-                if (num == -1)
+                if (foundRowIndex == -1)
                 {
-                    text = this.ResourceManager.GetString("EndSearching");
+                    message = this.ResourceManager.GetString("EndSearching");
                     if (e.foundedIndexes.Count == 0)
                     {
-                        text = this.ResourceManager.GetString("NothingFound");
+                        message = this.ResourceManager.GetString("NothingFound");
                     }
-                    KryptonMessageBox.Show(text, "Jobs Finder", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    KryptonMessageBox.Show(message, "Jobs Finder", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
                     // foundedIndexes only records hits so that an end-of-list message can tell "no
                     // more" apart from "none at all".
-                    if (!e.foundedIndexes.Contains(num))
+                    if (!e.foundedIndexes.Contains(foundRowIndex))
                     {
-                        e.foundedIndexes.Add(num);
+                        e.foundedIndexes.Add(foundRowIndex);
                     }
                     foreach (DataGridViewRow row in base.SelectedRows)
                     {
                         row.Selected = false;
                     }
-                    base.Rows[num].Selected = true;
-                    if (!base.Rows[num].Displayed)
+                    base.Rows[foundRowIndex].Selected = true;
+                    if (!base.Rows[foundRowIndex].Displayed)
                     {
                         // Scrolls only when the hit is off screen, so the view does not jump for
                         // rows already visible.
-                        base.FirstDisplayedScrollingRowIndex = num;
+                        base.FirstDisplayedScrollingRowIndex = foundRowIndex;
                     }
                 }
             }
@@ -474,16 +471,16 @@ namespace JobsFinder.Controls
         /// </summary>
         private Color GetRowColor(string siteName)
         {
-            Color lemonChiffon = Color.LemonChiffon;
+            Color rowColor = Color.LemonChiffon;
             foreach (Site site in this.Sites)
             {
                 if (site.Name == siteName)
                 {
-                    lemonChiffon = site.Color;
+                    rowColor = site.Color;
                     break;
                 }
             }
-            return lemonChiffon;
+            return rowColor;
         }
 
         /// <summary>
@@ -522,25 +519,25 @@ namespace JobsFinder.Controls
                         this.jobsToDrag = new List<Job>();
                         // SelectedRows comes back in no fixed order. Sorting by row index and
                         // walking it backwards builds jobsToDrag in bottom-to-top grid order.
-                        SortedList<int, DataGridViewRow> list = new SortedList<int, DataGridViewRow>();
+                        SortedList<int, DataGridViewRow> sortedRows = new SortedList<int, DataGridViewRow>();
                         foreach (DataGridViewRow row in base.SelectedRows)
                         {
-                            list.Add(row.Index, row);
+                            sortedRows.Add(row.Index, row);
                         }
-                        for (int i = list.Count - 1; i >= 0; i--)
+                        for (int i = sortedRows.Count - 1; i >= 0; i--)
                         {
-                            DataRowView dataBoundItem = list[list.Keys[i]].DataBoundItem as DataRowView;
-                            Job item = new Job();
-                            item.JobTitle = dataBoundItem["JobTitle"].ToString();
-                            item.Company = dataBoundItem["Company"].ToString();
-                            item.Location = dataBoundItem["Location"].ToString();
-                            item.CompanyUrl = dataBoundItem["CompanyUrl"].ToString();
-                            item.Date = dataBoundItem["Date"].ToString();
-                            item.JobSite = dataBoundItem["JobSite"].ToString();
-                            item.JobUrl = dataBoundItem["JobUrl"].ToString();
-                            item.Applied = dataBoundItem["Applied"].ToString();
-                            item.Notes = dataBoundItem["Notes"].ToString();
-                            this.jobsToDrag.Add(item);
+                            DataRowView dataBoundItem = sortedRows[sortedRows.Keys[i]].DataBoundItem as DataRowView;
+                            Job job = new Job();
+                            job.JobTitle = dataBoundItem["JobTitle"].ToString();
+                            job.Company = dataBoundItem["Company"].ToString();
+                            job.Location = dataBoundItem["Location"].ToString();
+                            job.CompanyUrl = dataBoundItem["CompanyUrl"].ToString();
+                            job.Date = dataBoundItem["Date"].ToString();
+                            job.JobSite = dataBoundItem["JobSite"].ToString();
+                            job.JobUrl = dataBoundItem["JobUrl"].ToString();
+                            job.Applied = dataBoundItem["Applied"].ToString();
+                            job.Notes = dataBoundItem["Notes"].ToString();
+                            this.jobsToDrag.Add(job);
                         }
                     }
                 }
@@ -550,9 +547,9 @@ namespace JobsFinder.Controls
                     // clicked row first, so the context menu acts on that row.
                     if (!base.SelectedRows.Contains(base.Rows[rowIndex]))
                     {
-                        foreach (DataGridViewRow row2 in base.SelectedRows)
+                        foreach (DataGridViewRow row in base.SelectedRows)
                         {
-                            row2.Selected = false;
+                            row.Selected = false;
                         }
                         base.Rows[rowIndex].Selected = true;
                     }
@@ -562,9 +559,9 @@ namespace JobsFinder.Controls
             else
             {
                 // A click below the last row or on a header clears the selection.
-                foreach (DataGridViewRow row3 in base.SelectedRows)
+                foreach (DataGridViewRow row in base.SelectedRows)
                 {
-                    row3.Selected = false;
+                    row.Selected = false;
                 }
                 base.OnMouseDown(e);
             }
@@ -589,38 +586,38 @@ namespace JobsFinder.Controls
             {
                 this.ContextMenuStrip = this.mnuGrid;
             }
-            // count is all rows and num2 is the selected rows. Find and Clear depend on the first;
-            // row actions depend on the second.
-            int count = base.Rows.Count;
-            int num2 = base.SelectedRows.Count;
-            bool flag = false;
-            bool flag2 = false;
-            bool flag3 = false;
+            // rowCount is all rows and selectedRowCount is the selected rows. Find and Clear depend on
+            // the first; row actions depend on the second.
+            int rowCount = base.Rows.Count;
+            int selectedRowCount = base.SelectedRows.Count;
+            bool anyNotApplied = false;
+            bool anyApplied = false;
+            bool anyWithNote = false;
             foreach (DataGridViewRow row in base.SelectedRows)
             {
                 DataRowView dataBoundItem = row.DataBoundItem as DataRowView;
-                if (!flag)
+                if (!anyNotApplied)
                 {
-                    flag = dataBoundItem["Applied"].ToString() == JobApplied.No.ToString();
+                    anyNotApplied = dataBoundItem["Applied"].ToString() == JobApplied.No.ToString();
                 }
-                if (!flag2)
+                if (!anyApplied)
                 {
-                    flag2 = dataBoundItem["Applied"].ToString() == JobApplied.Yes.ToString();
+                    anyApplied = dataBoundItem["Applied"].ToString() == JobApplied.Yes.ToString();
                 }
-                if (!flag3)
+                if (!anyWithNote)
                 {
-                    flag3 = dataBoundItem["Notes"].ToString() != string.Empty;
+                    anyWithNote = dataBoundItem["Notes"].ToString() != string.Empty;
                 }
             }
-            this.ContextMenuStrip.Items["mnuMarkAsApplied"].Enabled = flag;
-            this.ContextMenuStrip.Items["mnuMarkAsUnapplied"].Enabled = flag2;
-            this.ContextMenuStrip.Items["mnuRemoveNote"].Enabled = flag3;
-            this.ContextMenuStrip.Items["mnuFindInList"].Enabled = count > 0;
+            this.ContextMenuStrip.Items["mnuMarkAsApplied"].Enabled = anyNotApplied;
+            this.ContextMenuStrip.Items["mnuMarkAsUnapplied"].Enabled = anyApplied;
+            this.ContextMenuStrip.Items["mnuRemoveNote"].Enabled = anyWithNote;
+            this.ContextMenuStrip.Items["mnuFindInList"].Enabled = rowCount > 0;
             foreach (ToolStripItem item in this.ContextMenuStrip.Items)
             {
                 if (item.Name == "mnuClearList")
                 {
-                    item.Visible = (count > 0) && (!this.InLoading && (this.OpenMode != JobListOpenModes.HistoryMode));
+                    item.Visible = (rowCount > 0) && (!this.InLoading && (this.OpenMode != JobListOpenModes.HistoryMode));
                     continue;
                 }
                 if ((item.Name == "mnuLoadList") || (item.Name == "mnuSaveList"))
@@ -630,12 +627,12 @@ namespace JobsFinder.Controls
                 }
                 if ((item.Name == "mnuJobDetails") || (item.Name == "mnuCompanyDetails"))
                 {
-                    item.Visible = num2 > 0;
+                    item.Visible = selectedRowCount > 0;
                     continue;
                 }
                 // Every remaining item, separators included, is hidden without a selection, while
                 // loading, or in history mode.
-                item.Visible = ((num2 > 0) && !this.InLoading) && (this.OpenMode != JobListOpenModes.HistoryMode);
+                item.Visible = ((selectedRowCount > 0) && !this.InLoading) && (this.OpenMode != JobListOpenModes.HistoryMode);
             }
         }
 
@@ -716,9 +713,9 @@ namespace JobsFinder.Controls
                     // dd.MM.yyyy, as lists and parsers write it, is read in any culture, other text
                     // with the current culture. Text neither reads throws; the exception reaches
                     // the caller, and the row is not added.
-                    DateTime time = ParseDate(job.Date, "dd.MM.yyyy");
-                    job.Date = time.ToString("dd.MM.yyyy");
-                    row["Date"] = time;
+                    DateTime date = ParseDate(job.Date, "dd.MM.yyyy");
+                    job.Date = date.ToString("dd.MM.yyyy");
+                    row["Date"] = date;
                     row["JobSite"] = job.JobSite;
                     row["JobUrl"] = job.JobUrl;
                     row["CompanyUrl"] = job.CompanyUrl;
@@ -733,9 +730,9 @@ namespace JobsFinder.Controls
                     row["Notes"] = job.Notes;
                     if (this.OpenMode == JobListOpenModes.HistoryMode)
                     {
-                        DateTime time2 = ParseDate(job.VisitedDate, "dd.MM.yyyy HH:mm");
-                        job.VisitedDate = time2.ToString("dd.MM.yyyy HH:mm");
-                        row["VisitedDate"] = time2;
+                        DateTime visitedDate = ParseDate(job.VisitedDate, "dd.MM.yyyy HH:mm");
+                        job.VisitedDate = visitedDate.ToString("dd.MM.yyyy HH:mm");
+                        row["VisitedDate"] = visitedDate;
                     }
                     this.JobsTable.Rows.Add(row);
                     this.ListChanged = true;
@@ -776,8 +773,7 @@ namespace JobsFinder.Controls
                 // After Clear, the table is replaced with a copy and reassigned through JobsTable,
                 // which rebinds the grid to the new instance.
                 this.JobsTable.Clear();
-                DataTable table2 = this.JobsTable.Copy();
-                this.JobsTable = table2;
+                this.JobsTable = this.JobsTable.Copy();
                 this.ListChanged = true;
             }
         }
@@ -887,7 +883,7 @@ namespace JobsFinder.Controls
                 writer = new XmlTextWriter(xmlFilePath, Encoding.UTF8);
                 writer.Formatting = Formatting.Indented;
                 writer.WriteStartDocument();
-                string text = string.Empty;
+                string elementName = string.Empty;
                 while (reader.Read())
                 {
                     switch (reader.NodeType)
@@ -896,7 +892,7 @@ namespace JobsFinder.Controls
                             if (!reader.IsEmptyElement)
                             {
                                 writer.WriteStartElement(reader.Name);
-                                text = reader.Name;
+                                elementName = reader.Name;
                                 break;
                             }
                             writer.WriteStartElement(reader.Name);
@@ -904,13 +900,13 @@ namespace JobsFinder.Controls
                             break;
 
                         case XmlNodeType.Text:
-                            // text holds the name of the last opened element. Date text is
+                            // elementName holds the name of the last opened element. Date text is
                             // reparsed with the current culture and written as dd.MM.yyyy, which
                             // AddNewJobRow can parse again on load.
-                            if (text == "Date")
+                            if (elementName == "Date")
                             {
-                                DateTime time = DateTime.Parse(reader.Value.ToString());
-                                writer.WriteString(time.ToString("dd.MM.yyyy"));
+                                DateTime date = DateTime.Parse(reader.Value.ToString());
+                                writer.WriteString(date.ToString("dd.MM.yyyy"));
                             }
                             else
                             {
@@ -927,9 +923,9 @@ namespace JobsFinder.Controls
                 writer.Flush();
                 this.ListChanged = false;
             }
-            catch (Exception exception2)
+            catch (Exception exception)
             {
-                throw exception2;
+                throw exception;
             }
             finally
             {
@@ -1022,23 +1018,23 @@ namespace JobsFinder.Controls
                 DialogResult result = form.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    foreach (DataGridViewRow row2 in base.SelectedRows)
+                    foreach (DataGridViewRow row in base.SelectedRows)
                     {
-                        DataRowView view2 = row2.DataBoundItem as DataRowView;
-                        if (view2["Notes"].ToString() != form.Note)
+                        DataRowView dataBoundItem = row.DataBoundItem as DataRowView;
+                        if (dataBoundItem["Notes"].ToString() != form.Note)
                         {
-                            view2.BeginEdit();
+                            dataBoundItem.BeginEdit();
                             if (form.Note != string.Empty)
                             {
-                                view2["Notes"] = form.Note;
+                                dataBoundItem["Notes"] = form.Note;
                             }
                             else
                             {
                                 // Null in a data row ends up as an empty string through ToString,
                                 // so the Notes icon and the Remove item treat it as no note.
-                                view2["Notes"] = null;
+                                dataBoundItem["Notes"] = null;
                             }
-                            view2.EndEdit();
+                            dataBoundItem.EndEdit();
                         }
                     }
                     this.Refresh();
@@ -1055,13 +1051,13 @@ namespace JobsFinder.Controls
             {
                 foreach (DataGridViewRow row in base.SelectedRows)
                 {
-                    string str = string.Empty;
+                    string note = string.Empty;
                     DataRowView dataBoundItem = row.DataBoundItem as DataRowView;
                     if (dataBoundItem["Notes"] != null)
                     {
-                        str = dataBoundItem["Notes"].ToString();
+                        note = dataBoundItem["Notes"].ToString();
                     }
-                    if (str != string.Empty)
+                    if (note != string.Empty)
                     {
                         dataBoundItem.BeginEdit();
                         dataBoundItem["Notes"] = null;
@@ -1115,21 +1111,20 @@ namespace JobsFinder.Controls
         /// </summary>
         private void SendMail(string to, string message)
         {
-            string text = string.Empty;
+            string mailBody = string.Empty;
             try
             {
-                text = this.GetMailTemplate();
-                string str2 = string.Empty;
-                str2 = "<table>";
+                mailBody = this.GetMailTemplate();
+                string jobsHtml = "<table>";
                 foreach (DataGridViewRow row in base.SelectedRows)
                 {
                     DataRowView dataBoundItem = row.DataBoundItem as DataRowView;
                     // Field values are HTML-encoded before they are put into the markup.
-                    str2 = str2 + "<tr>\r\n                            <td>\r\n                                <a href=\"" + WebUtility.HtmlEncode(dataBoundItem["JobUrl"].ToString()) + "\">" + WebUtility.HtmlEncode(dataBoundItem["JobTitle"].ToString()) + "</a><label> - " + WebUtility.HtmlEncode(dataBoundItem["Company"].ToString()) + "</label>\r\n                            </td>\r\n                          </tr>";
+                    jobsHtml = jobsHtml + "<tr>\r\n                            <td>\r\n                                <a href=\"" + WebUtility.HtmlEncode(dataBoundItem["JobUrl"].ToString()) + "\">" + WebUtility.HtmlEncode(dataBoundItem["JobTitle"].ToString()) + "</a><label> - " + WebUtility.HtmlEncode(dataBoundItem["Company"].ToString()) + "</label>\r\n                            </td>\r\n                          </tr>";
                 }
-                str2 = str2 + "</table>";
-                text = string.Format(text, new object[] { this.ResourceManager.GetString("MailTemplate_Start"), this.ResourceManager.GetString("MailTemplate_Message") + message, str2, this.ResourceManager.GetString("MailTemplate_End") });
-                MailHelper.SendMail(this.SMTPSettings, to, this.ResourceManager.GetString("Mail_Subject"), text, null);
+                jobsHtml = jobsHtml + "</table>";
+                mailBody = string.Format(mailBody, new object[] { this.ResourceManager.GetString("MailTemplate_Start"), this.ResourceManager.GetString("MailTemplate_Message") + message, jobsHtml, this.ResourceManager.GetString("MailTemplate_End") });
+                MailHelper.SendMail(this.SMTPSettings, to, this.ResourceManager.GetString("Mail_Subject"), mailBody, null);
                 this.CloseWaitForm();
                 this.ShowMessageForm(this.ResourceManager.GetString("Mail_SuccessMessage"), false);
             }
@@ -1251,7 +1246,7 @@ namespace JobsFinder.Controls
         /// </summary>
         private void JobsGrid_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            string text = string.Empty;
+            string sort = string.Empty;
             foreach (DataGridViewColumn column in base.Columns)
             {
                 if (column.Index != e.ColumnIndex)
@@ -1261,17 +1256,17 @@ namespace JobsFinder.Controls
             }
             if (base.Columns[e.ColumnIndex].Name == "Applied")
             {
-                text = this.JobsTable.DefaultView.Sort;
-                text = (text == "Applied ASC") ? "Applied DESC" : "Applied ASC";
-                this.JobsTable.DefaultView.Sort = text;
-                base.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (text == "Applied ASC") ? SortOrder.Ascending : SortOrder.Descending;
+                sort = this.JobsTable.DefaultView.Sort;
+                sort = (sort == "Applied ASC") ? "Applied DESC" : "Applied ASC";
+                this.JobsTable.DefaultView.Sort = sort;
+                base.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (sort == "Applied ASC") ? SortOrder.Ascending : SortOrder.Descending;
             }
             if (base.Columns[e.ColumnIndex].Name == "Notes")
             {
-                text = this.JobsTable.DefaultView.Sort;
-                text = (text == "Notes ASC") ? "Notes DESC" : "Notes ASC";
-                this.JobsTable.DefaultView.Sort = text;
-                base.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (text == "Notes ASC") ? SortOrder.Ascending : SortOrder.Descending;
+                sort = this.JobsTable.DefaultView.Sort;
+                sort = (sort == "Notes ASC") ? "Notes DESC" : "Notes ASC";
+                this.JobsTable.DefaultView.Sort = sort;
+                base.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = (sort == "Notes ASC") ? SortOrder.Ascending : SortOrder.Descending;
             }
         }
 
