@@ -75,9 +75,8 @@ namespace JobsFinder
                         Domain domain, SiteDomain siteDomain, SiteLocation siteLocation)
         {
             string result = string.Empty;
-            string keyword = string.Empty;
+            string keyword = Filter.Keyword;
 
-            keyword = Filter.Keyword;
             // "+" joins the keyword to the path below, so a literal plus in the keyword must be
             // escaped first; "#" would otherwise start a fragment.
             keyword = keyword.Replace("+", "%2B");
@@ -100,24 +99,21 @@ namespace JobsFinder
                 result += @"/" + siteDomain.Id;
             }
 
-            string careerLevel;
             // Only the first career level, job type and search interval are used; an empty list
             // throws and ends the search.
-            careerLevel = Filter.CareerLevel.SiteCareerLevels[0].Id;
+            string careerLevel = Filter.CareerLevel.SiteCareerLevels[0].Id;
             if (careerLevel != string.Empty)
             {
                 result += @"/" + careerLevel;
             }
 
-            string jobtype;
-            jobtype = Filter.JobType.SiteJobTypes[0].Id;
+            string jobtype = Filter.JobType.SiteJobTypes[0].Id;
             if (jobtype != string.Empty)
             {
                 result += @"/" + jobtype;
             }
 
-            string searchInterval;
-            searchInterval = Filter.SearchInterval.SiteSearchIntervals[0].Id;
+            string searchInterval = Filter.SearchInterval.SiteSearchIntervals[0].Id;
             if (searchInterval != string.Empty)
             {
                 result += @"/" + searchInterval;
@@ -368,11 +364,9 @@ namespace JobsFinder
 
         void GetSiteDomains(ref List<Domain> domains, string html)
         {
-            string html1 = string.Empty;
-
             // Only the select named "domenii[]" is read, from its name attribute to its first
             // closing "</select>"; if either is missing, Remove throws.
-            html1 = html.Remove(0, html.IndexOf("name=\"domenii[]\""));
+            string html1 = html.Remove(0, html.IndexOf("name=\"domenii[]\""));
 
             html1 = html1.Remove(html1.IndexOf("</select>"));
 
@@ -411,9 +405,7 @@ namespace JobsFinder
 
         void GetSiteLocations(ref List<Location> locations, string html)
         {
-            string html1 = string.Empty;
-
-            html1 = html.Remove(0, html.IndexOf("name=\"orase[]\""));
+            string html1 = html.Remove(0, html.IndexOf("name=\"orase[]\""));
 
             html1 = html1.Remove(html1.IndexOf("</select>"));
 

@@ -35,10 +35,8 @@ namespace JobsFinder
 
         private string GetURLToParse(int increment, Domain domain, SiteDomain siteDomain, SiteLocation siteLocation)
         {
-            string sURL = string.Empty;
             string sParams = string.Empty;
-            string sKeyWord = string.Empty;
-            sKeyWord = Filter.Keyword;
+            string sKeyWord = Filter.Keyword;
             sKeyWord = sKeyWord.Trim();
             if (sKeyWord != string.Empty)
                 sParams += "/q-" + sKeyWord.Trim();
@@ -56,8 +54,7 @@ namespace JobsFinder
             if (sZile != string.Empty)
                 sParams += "/zile-" + sZile;
             sParams += "/pagina-" + increment.ToString();
-            sURL = SiteUrl + "/locuri-munca" + sParams;
-            return sURL;
+            return SiteUrl + "/locuri-munca" + sParams;
         }
 
         public override List<Job> GetJobsList(int increment)
@@ -99,10 +96,9 @@ namespace JobsFinder
                                     // This Trim result is discarded, so the text passed on below
                                     // keeps its surrounding whitespace.
                                     tableParts[i].Trim();
-                                    // The row limit comes from Globals.Sites[0], and the jobs
-                                    // below are labelled with that entry's name, so this parser
-                                    // relies on MyJob being the first configured site.
-                                    parsedArray = ParseHtmlTable(tableParts[i], string.Empty, Globals.Sites[0].RowsPerPage);
+                                    // The row limit comes from the MyJob entry of Globals.Sites,
+                                    // and the jobs below are labelled with that entry's name.
+                                    parsedArray = ParseHtmlTable(tableParts[i], string.Empty, Globals.Sites[(int)SiteId.MyJob].RowsPerPage);
                                     if (parsedArray == null || parsedArray.Count == 0)
                                         continue;
                                     // Rows and links are matched by position: parsed row j is
@@ -156,7 +152,7 @@ namespace JobsFinder
                                             sOras = sOras == "Romania" ? "Toate orasele" : sOras;
                                         }
                                         sOras = sOras != string.Empty ? sOras : "Neafisata";
-                                        jobsList.Add(new Job(cleanText, sFirm, sOras, sDateGen, url, anchor, Globals.Sites[0].Name, JobApplied.No.ToString(), string.Empty));
+                                        jobsList.Add(new Job(cleanText, sFirm, sOras, sDateGen, url, anchor, Globals.Sites[(int)SiteId.MyJob].Name, JobApplied.No.ToString(), string.Empty));
                                     }
                                 }
                             }
@@ -178,8 +174,7 @@ namespace JobsFinder
         /// </summary>
         private int GetInterval(string sInterval)
         {
-            int index = 0;
-            index = sInterval.IndexOf(" zile");
+            int index = sInterval.IndexOf(" zile");
             if (index >= 0)
             {
                 return Convert.ToInt16(sInterval.Substring(0, index));

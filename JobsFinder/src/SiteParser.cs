@@ -28,7 +28,7 @@ namespace JobsFinder
         private string siteUrl1 = string.Empty; // used to check site is available: some sites are using http://www or http://
         private string urlToParse = string.Empty; // url used to obtain html data
 
-        private UpdateDataHandler m;
+        private UpdateDataHandler updateData;
         private BackgroundWorker bwSearchJobs;
         private SiteId siteid;
         private CookieContainer CookieContainer;
@@ -41,9 +41,9 @@ namespace JobsFinder
         public event UpdateDataHandler UpdateData
         {
             // this is same to: button.DoSomething += ...;
-            add { m += value; }
+            add { updateData += value; }
             // this is same to: button.DoSomething -= ...;
-            remove { m -= value; }
+            remove { updateData -= value; }
         }
 
         public SiteId SiteId
@@ -164,13 +164,11 @@ namespace JobsFinder
         /// </summary>
         protected void SearchJobs(int StartPageNo)
         {
-            int pageNo = 0;
+            int pageNo = StartPageNo;
             List<Job> checkList = new List<Job>();
             newJobsList = null;
 
             checkNo = 0;
-
-            pageNo = StartPageNo;
             try
             {
                 do
@@ -210,9 +208,8 @@ namespace JobsFinder
         /// </summary>
         private bool CheckResults(ref List<Job> checkList, List<Job> newJobsList)
         {
-            int jobsCount = 0; // number of jobs on current page
+            int jobsCount = newJobsList.Count; // number of jobs on current page
 
-            jobsCount = newJobsList.Count;
             if (checkList.Count == 0) // previous results saving, If No previous results
             {
                 if (newJobsList.Count > 0)
@@ -459,7 +456,7 @@ namespace JobsFinder
                     return null;
                 }
 
-                nPointerStarting = sHTML.ToString().ToUpper().IndexOf("<TD", nPointerStarting);
+                nPointerStarting = sHTML.ToUpper().IndexOf("<TD", nPointerStarting);
                 if (nPointerStarting < 0)
                 {
                     return null;
@@ -469,13 +466,13 @@ namespace JobsFinder
                 // "<TD>a</TD><TD>b</TD><TD>c</TD></TR><TD>..." gives nColNo = 3. The loop stops
                 // when the next "<TD" lies past "</TR", or when none is left and i goes from -1 to
                 // 0.
-                for (int i = nPointerStarting + 1; i < sHTML.ToString().ToUpper().IndexOf("</TR", nPointerStarting + 1) && i > 0; i++)
+                for (int i = nPointerStarting + 1; i < sHTML.ToUpper().IndexOf("</TR", nPointerStarting + 1) && i > 0; i++)
                 {
                     nColNo = nColNo + 1;
-                    i = sHTML.ToString().ToUpper().IndexOf("<TD", i + 1);
+                    i = sHTML.ToUpper().IndexOf("<TD", i + 1);
                 }
 
-                int nPointerEnding = sHTML.ToString().ToUpper().IndexOf("</TABLE", nPointerStarting);
+                int nPointerEnding = sHTML.ToUpper().IndexOf("</TABLE", nPointerStarting);
                 ArrayList arRow = new ArrayList(); // This ArrayList Holds All Values of a single Row
 
                 // Below 'for loop' generate a dummy array of 'N' elements where 'N' is No. of Columns in Table
@@ -635,9 +632,9 @@ namespace JobsFinder
         // fire an event
         protected virtual void OnUpdateData(UpdateDataEventArgs e)
         {
-            if (m != null)
+            if (updateData != null)
             {
-                m(this, e);
+                updateData(this, e);
             }
         }
 

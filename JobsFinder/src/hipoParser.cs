@@ -62,9 +62,8 @@ namespace JobsFinder
         /// </summary>
         private string GetPostData(Domain domain, SiteDomain siteDomain, SiteLocation siteLocation)
         {
-            string PostData = string.Empty, KeyWord = string.Empty;
+            string PostData = string.Empty, KeyWord = this.Filter.Keyword;
 
-            KeyWord = this.Filter.Keyword;
             KeyWord = KeyWord.Replace("%", "%25"); // '%' first, so the escapes below stay as they are
             KeyWord = KeyWord.Replace("&", "%26"); // '&' would start another field
             KeyWord = KeyWord.Replace("=", "%3D");
@@ -181,8 +180,7 @@ namespace JobsFinder
                                                 company = (company != string.Empty) ? company : "Neafisata";
                                                 string location = ((ArrayList)arRows[i])[2].ToString().Trim();
                                                 location = (location != string.Empty) ? location : "Neafisata";
-                                                string addedOnDate = null;
-                                                addedOnDate = ((ArrayList)arRows[i])[3].ToString().Trim();
+                                                string addedOnDate = ((ArrayList)arRows[i])[3].ToString().Trim();
 
                                                 // Rows without a date are skipped.
                                                 if (addedOnDate != string.Empty)
@@ -228,7 +226,7 @@ namespace JobsFinder
         {
             Hashtable ht = new Hashtable();
             ArrayList arRow = null;
-            int indexHttp = 0, indexSingleQuote = 0, key = 0;
+            int indexHttp = 0, indexCompanyLink = 0, key = 0;
             string[] patternsToRemove = { "/locuri_de_munca", "/vizualizareFirma" };
 
             try
@@ -253,10 +251,10 @@ namespace JobsFinder
                         // Moves to the next cell first, so the company link must sit in a later
                         // cell than the job link.
                         text = text.Remove(0, text.IndexOf("<td"));
-                        indexSingleQuote = Globals.MinimIndexOf(text, patternsToRemove);
-                        if (indexSingleQuote > 0)
+                        indexCompanyLink = Globals.MinimIndexOf(text, patternsToRemove);
+                        if (indexCompanyLink > 0)
                         {
-                            text = text.Remove(0, indexSingleQuote);
+                            text = text.Remove(0, indexCompanyLink);
                             arRow.Add(text.Substring(0, text.IndexOf("\"")));
 
                             // A pair is stored only when both links are found, and key advances

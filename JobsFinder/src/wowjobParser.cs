@@ -38,10 +38,8 @@ namespace JobsFinder
 
         private string GetURLToParse(int increment, Domain domain, SiteDomain siteDomain, SiteLocation siteLocation)
         {
-            string sURL = string.Empty;
             string sParams = string.Empty;
-            string sKeyWord = string.Empty;
-            sKeyWord = Filter.Keyword;
+            string sKeyWord = Filter.Keyword;
             // "%" is encoded first, so the escapes below stay as they are; "&" and "=" would start
             // another parameter. "+" is encoded before spaces are turned into "+", so a literal
             // plus in the keyword is not read back as a space.
@@ -72,8 +70,7 @@ namespace JobsFinder
             // When no filter is set, the parameter string starts with "&"; the address is still
             // sent that way.
             sParams += "&page=" + increment.ToString();
-            sURL = SiteUrl + "/cautare_job.php?" + sParams;
-            return sURL;
+            return SiteUrl + "/cautare_job.php?" + sParams;
         }
 
         public override List<Job> GetJobsList(int increment)
@@ -131,10 +128,8 @@ namespace JobsFinder
                     string sJobTitle = document.Substring(0, document.IndexOf("<"));
                     string sOras = string.Empty;
                     sOras = sOras != string.Empty ? sOras : "Neafisata";
-                    string sDateGen = string.Empty;
                     string sFirm = string.Empty;
-                    string date = DateTime.Now.ToString("dd.MM.yyyy");
-                    sDateGen = date;
+                    string sDateGen = DateTime.Now.ToString("dd.MM.yyyy");
                     string[] stopTags = { "<span class=\"company", "<span class=\"green_bold_big" };
                     int iCutStop = Globals.MinimIndexOf(document, stopTags);
                     // The company tag is taken only when it lies before the next job block.
@@ -146,7 +141,7 @@ namespace JobsFinder
                         sFirm = document.Substring(0, document.IndexOf("<"));
                     }
                     sFirm = sFirm != string.Empty ? sFirm : "CONFIDENTIAL";
-                    result.Add(new Job(sJobTitle, sFirm, sOras, sDateGen, sJobUrl, string.Empty, Globals.Sites[3].Name, JobApplied.No.ToString(), string.Empty));
+                    result.Add(new Job(sJobTitle, sFirm, sOras, sDateGen, sJobUrl, string.Empty, Globals.Sites[(int)SiteId.Wowjob].Name, JobApplied.No.ToString(), string.Empty));
                     index = document.IndexOf("<div class=\"jobtitle");
                 }
             }
