@@ -42,7 +42,6 @@ namespace JobsFinder
         public static void ShowDetail(TabControl tbJobs, ContextMenuStrip mnuDetailTabPage, DisplayDetailEventArgs e)
         {
             string url = string.Empty;
-            Uri uri = null;
             JFTabPage newPage = null;
             if (DetailAlreadyDisplayed(tbJobs, e))
             {
@@ -63,7 +62,7 @@ namespace JobsFinder
             {
                 return;
             }
-            uri = new Uri(url);
+            Uri uri = new Uri(url);
 
             //Add control for detail panel
             KryptonPanel pnlDetail = new KryptonPanel();
@@ -151,8 +150,8 @@ namespace JobsFinder
             newPage.Controls.Add(pnlDetail);
             newPage.Controls.Add(txtUrl);
             newPage.Controls.Add(pnlDetailButtons);
-            // Inserting at 1 keeps Visited Jobs first and puts the newest detail tab right beside
-            // it.
+            // Inserting at 1 keeps the jobs grid page first and puts the newest detail tab right
+            // beside it.
             tbJobs.TabPages.Insert(1, newPage);
             newPage.ContextMenuStrip = mnuDetailTabPage;
             tbJobs.SelectedTab = newPage;

@@ -282,8 +282,8 @@ namespace JobsFinder
                 location.Name = genericLocation.Name;
                 locations.Add(location);
             }
-            SiteParser[] parsers = { new MyJobParser(Sites[0].Url), new eJobsParser(Sites[1].Url), new romJobParser(Sites[2].Url),
-                new wowjobParser(Sites[3].Url), new hipoParser(Sites[4].Url) };
+            SiteParser[] parsers = { new MyJobParser(Sites[(int)SiteId.MyJob].Url), new eJobsParser(Sites[(int)SiteId.eJobs].Url),
+                new romJobParser(Sites[(int)SiteId.romjob].Url), new wowjobParser(Sites[(int)SiteId.Wowjob].Url), new hipoParser(Sites[(int)SiteId.Hipo].Url) };
             foreach (SiteParser parser in parsers)
             {
                 try

@@ -69,8 +69,8 @@ namespace JobsFinder
             SetResultsText();
 
             // Parsers are bound to Globals.Sites by position, as in MainForm.
-            parsers = new SiteParser[] { new MyJobParser(Globals.Sites[0].Url), new eJobsParser(Globals.Sites[1].Url),
-                new romJobParser(Globals.Sites[2].Url), new wowjobParser(Globals.Sites[3].Url), new hipoParser(Globals.Sites[4].Url) };
+            parsers = new SiteParser[] { new MyJobParser(Globals.Sites[(int)SiteId.MyJob].Url), new eJobsParser(Globals.Sites[(int)SiteId.eJobs].Url),
+                new romJobParser(Globals.Sites[(int)SiteId.romjob].Url), new wowjobParser(Globals.Sites[(int)SiteId.Wowjob].Url), new hipoParser(Globals.Sites[(int)SiteId.Hipo].Url) };
             siteCheckBoxes = new CheckBox[] { chkMyJob, chkeJobs, chkRomJob, chkWowJob, chkHipo };
             updateDataHandler = new UpdateDataHandler(UpdateData);
 

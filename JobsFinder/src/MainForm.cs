@@ -51,10 +51,10 @@ namespace JobsFinder
             dg.BuildList();
 
             // Parsers are bound to Globals.Sites by position, so the site list order must match.
-            spMyJob = new MyJobParser(Globals.Sites[0].Url);
-            speJobs = new eJobsParser(Globals.Sites[1].Url);
-            spromJob = new romJobParser(Globals.Sites[2].Url);
-            spwowjob = new wowjobParser(Globals.Sites[3].Url);
+            spMyJob = new MyJobParser(Globals.Sites[(int)SiteId.MyJob].Url);
+            speJobs = new eJobsParser(Globals.Sites[(int)SiteId.eJobs].Url);
+            spromJob = new romJobParser(Globals.Sites[(int)SiteId.romjob].Url);
+            spwowjob = new wowjobParser(Globals.Sites[(int)SiteId.Wowjob].Url);
 
             // One handler instance is kept so the same delegate can be both attached and detached
             // on every parser.
@@ -498,7 +498,7 @@ namespace JobsFinder
             Alerts = new List<JobsFilter>();
             
             // The filter named "default" is never run as an alert, even when AlertYN is set.
-            foreach (JobsFilter filter in (List<JobsFilter>)Globals.JobsFilters)
+            foreach (JobsFilter filter in Globals.JobsFilters)
             {
                 if (filter.AlertYN && filter.Name != "default")
                 {
@@ -518,11 +518,9 @@ namespace JobsFinder
 
         private void SaveJobsList()
         {
-            string fileName = string.Empty;
-            
             // The file name is built from the alert name and the current time parts with no
             // padding or separators, and it goes under SavingPath\JobLists.
-            fileName = CurrentAlert.Name + "_" + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() +
+            string fileName = CurrentAlert.Name + "_" + DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() +
                         DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString() + ".xml";
 
             try

@@ -152,7 +152,7 @@ namespace JobsFinder.Tests
             using (JobSitesStart.InitializeGlobals())
             using (JobsSearchForm form = ShowForm())
             {
-                string url = Globals.Sites[0].Url + "/loc-de-munca/101";
+                string url = Globals.Sites[(int)SiteId.MyJob].Url + "/loc-de-munca/101";
                 form.dg.AddNewJobRow(new Job("Programator Java", "SoftNet SRL", "Bucuresti", "10.12.2026", url, "", "MyJob", "No", ""));
                 form.dg.Rows[0].Selected = true;
 

@@ -14,8 +14,8 @@ namespace JobsFinder.Tests
             using (JobSitesStart.InitializeGlobals())
             {
                 JobsFilter filter = JobSitesStart.Filter("programator", "Bucuresti");
-                SiteParser[] parsers = { new MyJobParser(Globals.Sites[0].Url), new eJobsParser(Globals.Sites[1].Url),
-                    new romJobParser(Globals.Sites[2].Url), new wowjobParser(Globals.Sites[3].Url), new hipoParser(Globals.Sites[4].Url) };
+                SiteParser[] parsers = { new MyJobParser(Globals.Sites[(int)SiteId.MyJob].Url), new eJobsParser(Globals.Sites[(int)SiteId.eJobs].Url),
+                    new romJobParser(Globals.Sites[(int)SiteId.romjob].Url), new wowjobParser(Globals.Sites[(int)SiteId.Wowjob].Url), new hipoParser(Globals.Sites[(int)SiteId.Hipo].Url) };
                 foreach (SiteParser parser in parsers)
                 {
                     string cityId = filter.Location.SiteLocations.Single(l => l.SiteId == parser.SiteId).Id;
@@ -35,7 +35,7 @@ namespace JobsFinder.Tests
                 filter.Domains.Add(Globals.Domains.Find(d => d.Name == "Vanzari").Clone());
                 filter.Domains.Add(Globals.Domains.Find(d => d.Name == "IT").Clone());
                 Assert.Equal(JobSitesStart.ExpectedTitles(SiteId.Hipo, "101", ""),
-                    JobSitesStart.Search(new hipoParser(Globals.Sites[4].Url), filter).Select(j => j.JobTitle).OrderBy(t => t));
+                    JobSitesStart.Search(new hipoParser(Globals.Sites[(int)SiteId.Hipo].Url), filter).Select(j => j.JobTitle).OrderBy(t => t));
             }
         }
 
