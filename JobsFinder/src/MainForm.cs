@@ -92,13 +92,12 @@ namespace JobsFinder
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
 
         private void mnuJobsSearch_Click(object sender, EventArgs e)
         {
             JobsSearchForm jobsSearchForm = new JobsSearchForm();            
-            jobsSearchForm.Owner = this;
             jobsSearchForm.MdiParent = this;
             jobsSearchForm.WindowState = FormWindowState.Maximized;
             jobsSearchForm.Show();
@@ -146,7 +145,6 @@ namespace JobsFinder
                 }
 
                 JobsListForm jobsListForm = new JobsListForm(JobListOpenModes.NewMode, null);
-                jobsListForm.Owner = this;
                 jobsListForm.MdiParent = this;
                 jobsListForm.Show();
 
@@ -263,7 +261,6 @@ namespace JobsFinder
             timerRunAlert.Enabled = true;
 
             JobsSearchForm jobsSearchForm = new JobsSearchForm();            
-            jobsSearchForm.Owner = this;
             jobsSearchForm.MdiParent = this;
             jobsSearchForm.WindowState = FormWindowState.Maximized;            
             jobsSearchForm.Show();
@@ -332,7 +329,7 @@ namespace JobsFinder
 
         private void mnuNotifyExit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            this.Close();
         }
 
         #region Alerts
